@@ -1,0 +1,720 @@
+using Microsoft.Lync.Model;
+using Microsoft.Lync.Model.Group;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+using DaldaTor;
+using RalroNia.Languages;
+
+namespace RalroNia
+{
+	public class LyncEngine
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private LyncEngine()
+		{
+		}
+
+		public static bool IsInitiated
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return LyncEngine._isInitiated;
+			}
+		}
+
+		public event Action<ClientState> LyncClientStateChanged
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			add
+			{
+				// Lock-free subscribe. The swap is retried until no other thread changed the
+				// delegate between the read and the CompareExchange.
+				Action<ClientState> action = this._lyncClientStateChanged;
+				Action<ClientState> action3;
+				do
+				{
+					action3 = action;
+					Action<ClientState> value2 = (Action<ClientState>)Delegate.Combine(action3, value);
+					action = Interlocked.CompareExchange<Action<ClientState>>(ref this._lyncClientStateChanged, value2, action3);
+				}
+				while (action != action3);
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			remove
+			{
+				// Same retry loop for unsubscribing. Removing a handler that was never added
+				// leaves the list unchanged.
+				Action<ClientState> action = this._lyncClientStateChanged;
+				Action<ClientState> action3;
+				do
+				{
+					action3 = action;
+					Action<ClientState> value2 = (Action<ClientState>)Delegate.Remove(action3, value);
+					action = Interlocked.CompareExchange<Action<ClientState>>(ref this._lyncClientStateChanged, value2, action3);
+				}
+				while (action != action3);
+			}
+		}
+
+		public event Action<ContactAvailability> LyncClientAvailabilityChanged
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			add
+			{
+				Action<ContactAvailability> action = this._lyncClientAvailabilityChanged;
+				Action<ContactAvailability> action3;
+				do
+				{
+					action3 = action;
+					Action<ContactAvailability> value2 = (Action<ContactAvailability>)Delegate.Combine(action3, value);
+					action = Interlocked.CompareExchange<Action<ContactAvailability>>(ref this._lyncClientAvailabilityChanged, value2, action3);
+				}
+				while (action != action3);
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			remove
+			{
+				Action<ContactAvailability> action = this._lyncClientAvailabilityChanged;
+				Action<ContactAvailability> action3;
+				do
+				{
+					action3 = action;
+					Action<ContactAvailability> value2 = (Action<ContactAvailability>)Delegate.Remove(action3, value);
+					action = Interlocked.CompareExchange<Action<ContactAvailability>>(ref this._lyncClientAvailabilityChanged, value2, action3);
+				}
+				while (action != action3);
+			}
+		}
+
+		public string CurrentMessageError
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return this._currentMessageError;
+			}
+		}
+
+		/// <summary>
+		/// Lazy singleton created under a lock, so concurrent first calls share one instance.
+		/// </summary>
+		public static LyncEngine Instance
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				object locker = LyncEngine._locker;
+				LyncEngine result;
+				lock (locker)
+				{
+					if (LyncEngine._instance == null)
+					{
+						LyncEngine._instance = new LyncEngine();
+					}
+					result = LyncEngine._instance;
+				}
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// Can be called repeatedly. Once the static flag is set, it just returns true. A failure
+		/// leaves the flag false so a later call can retry. The reason is kept in
+		/// CurrentMessageError.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool Init()
+		{
+			bool result;
+			try
+			{
+				object lockerInit = LyncEngine._lockerInit;
+				lock (lockerInit)
+				{
+					if (!LyncEngine._isInitiated)
+					{
+						CLogger.Info("LyncEngine.Init", new object[0]);
+						try
+						{
+							this._lyncClient = LyncClient.GetClient(false);
+							LyncEngine._isInitiated = true;
+						}
+						catch (ClientNotFoundException ex)
+						{
+							this._currentMessageError = ex.Message;
+							CLogger.Error(ex);
+							LyncEngine._isInitiated = false;
+						}
+						catch (NotStartedByUserException ex2)
+						{
+							this._currentMessageError = ex2.Message;
+							CLogger.Error(ex2);
+							LyncEngine._isInitiated = false;
+						}
+						catch (LyncClientException ex3)
+						{
+							this._currentMessageError = ex3.Message;
+							CLogger.Error(ex3);
+							LyncEngine._isInitiated = false;
+						}
+						catch (SystemException ex4)
+						{
+							// Only the listed system exception types replace the user-facing
+							// message. Others are logged only, so the message may still hold an
+							// earlier error or stay empty.
+							if (this.IsLyncException(ex4))
+							{
+								this._currentMessageError = ex4.Message;
+							}
+							CLogger.Error(ex4);
+							LyncEngine._isInitiated = false;
+						}
+						catch (Exception obj)
+						{
+							CLogger.Error(obj);
+							LyncEngine._isInitiated = false;
+						}
+						// Client events are hooked only when a client was obtained. The initial
+						// updateStatus pushes the current state and availability to any
+						// subscribers already attached.
+						if (this._lyncClient != null)
+						{
+							this._lyncClient.StateChanged += new EventHandler<ClientStateChangedEventArgs>(this.client_StateChanged);
+							this._lyncClient.ClientDisconnected += new EventHandler(this.lyncClient_ClientDisconnected);
+							if (this._lyncClient.State == ClientState.SignedIn)
+							{
+								List<object> contactInformation = (List<object>)this._lyncClient.Self.Contact.GetContactInformation(ContactInformationType.CustomActivity);
+							}
+							this.updateStatus();
+							CLogger.Info("LyncEngine.Init end", new object[0]);
+						}
+						else
+						{
+							CLogger.Info("LyncClient null", new object[0]);
+							LyncEngine._isInitiated = false;
+						}
+					}
+					result = LyncEngine._isInitiated;
+				}
+			}
+			catch (Exception obj2)
+			{
+				CLogger.Error(obj2);
+				result = false;
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Disconnect()
+		{
+			object lockerInit = LyncEngine._lockerInit;
+			lock (lockerInit)
+			{
+				try
+				{
+					if (this._lyncClient != null && this._lyncClient.Self.Contact != null)
+					{
+						this._lyncClient.Self.Contact.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.selfContact_ContactInformationChanged);
+					}
+					// Disconnect drops all external subscribers. Callers must subscribe again
+					// after the next Init.
+					this._lyncClientStateChanged = null;
+					this._lyncClientAvailabilityChanged = null;
+					// The contacts are cleared while the client is still set, so the group
+					// handlers can be detached from its ContactManager before the reference is
+					// dropped.
+					this.clearContacts();
+					if (this._lyncClient != null)
+					{
+						this._lyncClient.StateChanged -= new EventHandler<ClientStateChangedEventArgs>(this.client_StateChanged);
+						this._lyncClient.ClientDisconnected -= new EventHandler(this.lyncClient_ClientDisconnected);
+						this._lyncClient = null;
+					}
+					// Resets the flag so that Init connects again instead of returning early.
+					LyncEngine._isInitiated = false;
+				}
+				catch (Exception obj)
+				{
+					CLogger.Error(obj);
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void lyncClient_ClientDisconnected(object sender, EventArgs e)
+		{
+			this.updateStatus();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void client_StateChanged(object sender, ClientStateChangedEventArgs e)
+		{
+			CLogger.Info("client_StateChanged : newState : {0}, oldState : {1}", new object[]
+			{
+				e.NewState,
+				e.OldState
+			});
+			this.updateStatus();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void updateStatus()
+		{
+			if (this._lyncClient != null)
+			{
+				if (this._lyncClient.State == ClientState.SignedIn)
+				{
+					CLogger.Info("State signed", new object[0]);
+					this.onAvailabilityChange();
+					// Remove before add so the self-contact handler stays attached only once,
+					// since this runs on every state change and every disconnect.
+					this._lyncClient.Self.Contact.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.selfContact_ContactInformationChanged);
+					this._lyncClient.Self.Contact.ContactInformationChanged += new EventHandler<ContactInformationChangedEventArgs>(this.selfContact_ContactInformationChanged);
+				}
+				// Raised on every state change and disconnect, not only on sign-in, with the
+				// client's current state.
+				if (this._lyncClientStateChanged != null)
+				{
+					this._lyncClientStateChanged(this._lyncClient.State);
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void selfContact_ContactInformationChanged(object sender, ContactInformationChangedEventArgs e)
+		{
+			CLogger.Info("contact changed", new object[0]);
+			// Ignores changes that arrive while the client is not signed in. Only an availability
+			// change is forwarded.
+			if (this._lyncClient != null && this._lyncClient.State == ClientState.SignedIn)
+			{
+				e.ChangedContactInformation.Contains(ContactInformationType.DisplayName);
+				if (e.ChangedContactInformation.Contains(ContactInformationType.Availability))
+				{
+					this.onAvailabilityChange();
+				}
+				e.ChangedContactInformation.Contains(ContactInformationType.PersonalNote);
+				e.ChangedContactInformation.Contains(ContactInformationType.Photo);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void onAvailabilityChange()
+		{
+			CLogger.Info("start LyncEngine.onAvailabilityChange", new object[0]);
+			// If reading the availability fails, subscribers still get the event, with None.
+			ContactAvailability contactAvailability = ContactAvailability.None;
+			try
+			{
+				contactAvailability = (ContactAvailability)this._lyncClient.Self.Contact.GetContactInformation(ContactInformationType.Availability);
+			}
+			catch (LyncClientException ex)
+			{
+				CLogger.Error(ex);
+			}
+			catch (SystemException ex2)
+			{
+				CLogger.Error(ex2);
+			}
+			CLogger.Info("Availability : {0}", new object[]
+			{
+				contactAvailability
+			});
+			if (this._lyncClientAvailabilityChanged != null)
+			{
+				this._lyncClientAvailabilityChanged(contactAvailability);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private ContactAvailability getState()
+		{
+			CLogger.Info();
+			// Returns None when the read fails, so PublishInCall then publishes nothing and
+			// PublishIdle restores nothing.
+			ContactAvailability contactAvailability = ContactAvailability.None;
+			try
+			{
+				contactAvailability = (ContactAvailability)this._lyncClient.Self.Contact.GetContactInformation(ContactInformationType.Availability);
+			}
+			catch (LyncClientException ex)
+			{
+				CLogger.Error(ex);
+			}
+			catch (SystemException ex2)
+			{
+				CLogger.Error(ex2);
+			}
+			return contactAvailability;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string getActivity()
+		{
+			CLogger.Info();
+			// Returns an empty string on failure.
+			string result = string.Empty;
+			try
+			{
+				result = (string)this._lyncClient.Self.Contact.GetContactInformation(ContactInformationType.ActivityId);
+			}
+			catch (LyncClientException ex)
+			{
+				CLogger.Error(ex);
+			}
+			catch (SystemException ex2)
+			{
+				CLogger.Error(ex2);
+			}
+			return result;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string getNote()
+		{
+			CLogger.Info("LyncEngine.getNote", new object[0]);
+			string result = string.Empty;
+			try
+			{
+				result = (string)this._lyncClient.Self.Contact.GetContactInformation(ContactInformationType.PersonalNote);
+			}
+			catch (LyncClientException ex)
+			{
+				CLogger.Error(ex);
+			}
+			catch (SystemException ex2)
+			{
+				CLogger.Error(ex2);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The publish is asynchronous and returns right away. Errors raised when the request is
+		/// started are only logged. The id argument is not sent to the client.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void sendPublishRequest(Dictionary<PublishableContactInformationType, object> publishData, string PublishId)
+		{
+			try
+			{
+				this._lyncClient.Self.BeginPublishContactInformation(publishData, new AsyncCallback(this.publishData), null);
+			}
+			catch (COMException ex)
+			{
+				CLogger.Error(ex);
+			}
+			catch (ArgumentException ex2)
+			{
+				CLogger.Error(ex2);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void PublishPersonalNoteAndFreeAvailability(ContactAvailability state, string newNote)
+		{
+			Dictionary<PublishableContactInformationType, object> dictionary = new Dictionary<PublishableContactInformationType, object>();
+			dictionary.Add(PublishableContactInformationType.PersonalNote, newNote);
+			dictionary.Add(PublishableContactInformationType.Availability, state);
+			this.sendPublishRequest(dictionary, "FreeAvailablity");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void PublishInCall()
+		{
+			// Throws if Init never obtained a client, because the client is not checked for null
+			// here.
+			if (this._lyncClient.State == ClientState.SignedIn)
+			{
+				// The previous values are overwritten on every call, even when nothing is
+				// published. A second PublishInCall during a call therefore saves the in-call Busy
+				// state and note as the "previous" ones.
+				this._previousAvailability = this.getState();
+				this._previousActivity = this.getActivity();
+				this._previousNote = this.getNote();
+				ContactAvailability previousAvailability = this._previousAvailability;
+				// Only the Free and Busy variants are replaced by Busy with the in-call note.
+				// Other availabilities, such as away or do not disturb, are left as the user set
+				// them.
+				switch (previousAvailability)
+				{
+				case ContactAvailability.Free:
+				case ContactAvailability.FreeIdle:
+				case ContactAvailability.Busy:
+				case ContactAvailability.BusyIdle:
+					this.PublishPersonalNoteAndFreeAvailability(ContactAvailability.Busy, Language.Lync_Statut_Note);
+					break;
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void PublishIdle()
+		{
+			if (this._lyncClient.State == ClientState.SignedIn)
+			{
+				ContactAvailability contactAvailability = this.getState();
+				string strA = this.getNote();
+				// Restores only while the user is still Busy. If the user changed availability
+				// during the call, that choice stands.
+				if (contactAvailability == ContactAvailability.Busy)
+				{
+					// If the note is still the in-call note this add-on set, put back the note
+					// saved before the call. If the user edited the note during the call, keep the
+					// user's text and restore only the availability.
+					if (strA == Language.Lync_Statut_Note)
+					{
+						this.PublishPersonalNoteAndFreeAvailability(this._previousAvailability, this._previousNote);
+						return;
+					}
+					this.PublishPersonalNoteAndFreeAvailability(this._previousAvailability, strA);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Publishes None as the availability, and no note.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void PublishDefaultAvailability()
+		{
+			Dictionary<PublishableContactInformationType, object> dictionary = new Dictionary<PublishableContactInformationType, object>();
+			dictionary.Add(PublishableContactInformationType.Availability, ContactAvailability.None);
+			this.sendPublishRequest(dictionary, "FreeAvailablity");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Contact GetSelectedContact(string searchValue)
+		{
+			// Contacts are loaded and the group handlers attached on the first lookup only. Later
+			// lookups rely on the change handlers to keep the cache current.
+			if (this._allContacts == null)
+			{
+				this.contactsInit();
+			}
+			return this.searchContacts(searchValue);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool IsLyncException(SystemException ex)
+		{
+			// Decides which system exceptions from Init are shown to the user as the current error
+			// message.
+			return ex is NotImplementedException || ex is ArgumentException || ex is NullReferenceException || ex is NotSupportedException || ex is ArgumentOutOfRangeException || ex is IndexOutOfRangeException || ex is InvalidOperationException || ex is TypeLoadException || ex is TypeInitializationException || ex is InvalidComObjectException || ex is InvalidCastException;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void contactsInit()
+		{
+			this._lyncClient.ContactManager.GroupAdded += new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupAdded);
+			this._lyncClient.ContactManager.GroupRemoved += new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupRemoved);
+			this.fillContacts();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void clearContacts()
+		{
+			// Shares the lock with fillContacts, so a rebuild never runs while the handlers are
+			// being detached.
+			object lockerContact = LyncEngine._lockerContacts;
+			lock (lockerContact)
+			{
+				try
+				{
+					if (this._lyncClient != null)
+					{
+						this._lyncClient.ContactManager.GroupAdded -= new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupAdded);
+						this._lyncClient.ContactManager.GroupRemoved -= new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupRemoved);
+					}
+					if (this._allContacts != null)
+					{
+						foreach (KeyValuePair<string, Contact> keyValuePair in this._allContacts)
+						{
+							CLogger.Info("clearContacts", new object[0]);
+							keyValuePair.Value.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
+							keyValuePair.Value.SettingChanged -= new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
+						}
+					}
+					this._allContacts = null;
+				}
+				catch (Exception obj)
+				{
+					CLogger.Error(obj);
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void contactManager_GroupRemoved(object sender, GroupCollectionChangedEventArgs e)
+		{
+			this.fillContacts();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void contactManager_GroupAdded(object sender, GroupCollectionChangedEventArgs e)
+		{
+			this.fillContacts();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fillContacts()
+		{
+			object lockerContact = LyncEngine._lockerContacts;
+			lock (lockerContact)
+			{
+				if (this._allContacts == null)
+				{
+					this._allContacts = new Dictionary<string, Contact>();
+				}
+				// Every group or contact change rebuilds the whole cache from all groups. Contacts
+				// already in the cache are skipped by addContact, so their handlers are not
+				// attached twice.
+				this._allContacts.Clear();
+				if (this._lyncClient != null)
+				{
+					foreach (Group group in this._lyncClient.ContactManager.Groups)
+					{
+						foreach (Contact contact in group)
+						{
+							this.addContact(contact);
+						}
+					}
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void addContact(Contact contact)
+		{
+			// A contact whose display name cannot be read is logged and left out of the cache.
+			try
+			{
+				string key = contact.GetContactInformation(ContactInformationType.DisplayName).ToString();
+				// Keys are display names with all spaces removed. A lookup in searchContacts hits
+				// the cache only if the caller passes the name without spaces, so "Ann Lee" must
+				// arrive as "AnnLee". When two contacts have the same key, the first one added is
+				// kept.
+				key = key.Replace(" ", "");
+				if (!this._allContacts.ContainsKey(key))
+				{
+					this._allContacts.Add(key, contact);
+					contact.ContactInformationChanged += new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
+					contact.SettingChanged += new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
+				}
+			}
+			catch (Exception ex)
+			{
+				CLogger.Error(ex);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void contact_SettingChanged(object sender, ContactSettingChangedEventArgs e)
+		{
+			this.fillContacts();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void contact_ContactInformationChanged(object sender, ContactInformationChangedEventArgs e)
+		{
+			this.fillContacts();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private Contact searchContacts(string search)
+		{
+			Contact contact = null;
+			Contact contact2 = null;
+			try
+			{
+				// Throws inside the try if the cache was never built. That is caught and logged,
+				// and null is returned.
+				if (this._allContacts.ContainsKey(search))
+				{
+					contact = this._allContacts[search];
+				}
+				else
+				{
+					IAsyncResult asyncResult = this._lyncClient.ContactManager.BeginSearch(search, SearchProviders.Default, SearchFields.DisplayName, SearchOptions.IncludeContactsWithoutSipOrTelUri, 10U, null, search);
+					// Blocks the calling thread until the directory search finishes. There is no
+					// timeout, so a caller on the UI thread freezes for the whole search.
+					asyncResult.AsyncWaitHandle.WaitOne();
+					if (asyncResult.IsCompleted)
+					{
+						SearchResults searchResults = this._lyncClient.ContactManager.EndSearch(asyncResult);
+						string text = asyncResult.AsyncState as string;
+						if (searchResults != null && searchResults.Contacts != null && searchResults.Contacts.Count > 0)
+						{
+							foreach (Contact contact3 in searchResults.Contacts)
+							{
+								string text2 = contact3.GetContactInformation(ContactInformationType.DisplayName) as string;
+								if (text.Equals(search))
+								{
+									// Prefer a result whose display name equals the search text
+									// exactly. Otherwise fall back to the last result returned, at
+									// most 10. Every result is added to the cache.
+									if (text2 == search)
+									{
+										contact = contact3;
+									}
+									contact2 = contact3;
+									this.addContact(contact3);
+								}
+							}
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				CLogger.Error(ex);
+			}
+			// Returns the exact match, else the last search result, else null when nothing is
+			// found or the search throws.
+			return contact ?? contact2;
+		}
+
+		/// <summary>
+		/// Completes the publish started in sendPublishRequest. Any error raised by the client
+		/// surfaces here on the callback thread and is not caught.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void publishData(IAsyncResult ar)
+		{
+			this._lyncClient.Self.EndPublishContactInformation(ar);
+		}
+
+		private static bool _isInitiated;
+
+		private LyncClient _lyncClient;
+
+		private Action<ClientState> _lyncClientStateChanged;
+
+		private Action<ContactAvailability> _lyncClientAvailabilityChanged;
+
+		private ContactAvailability _previousAvailability;
+
+		private string _previousActivity;
+
+		private string _previousNote;
+
+		private string _currentMessageError = string.Empty;
+
+		private static object _locker = new object();
+
+		private static LyncEngine _instance;
+
+		private static object _lockerInit = new object();
+
+		private static object _lockerContacts = new object();
+
+		private Dictionary<string, Contact> _allContacts;
+	}
+}
