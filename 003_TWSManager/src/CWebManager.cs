@@ -6,6 +6,7 @@ using System.Text;
 using System.Xml;
 using TWS_Constants;
 using TWS_Database;
+using Telvirex.TWS.GenericClass;
 using DaldaTor;
 using TWS_Manager.Security;
 using TWS_Manager.TWS_AdminWebSvc;
@@ -139,6 +140,19 @@ namespace TWS_Manager
                 return null;
             }
         }
+
+        public CContact GetMyUser(string tokenGuid)
+        {
+            try
+            {
+                return _ws_user.TWS_GetMyUser(tokenGuid);
+            }
+            catch (Exception e)
+            {
+                CLogger.Error(e);
+                return null;
+            }
+        }
         #endregion
         #region Toolkit
 
@@ -154,6 +168,56 @@ namespace TWS_Manager
                 CLogger.Error(e);
             }
             return false;
+        }
+
+        public void StopMonitor(string tokenGuid, string device)
+        {
+            try
+            {
+                _ws_toolkit.TWS_WebStopMonitor(tokenGuid, "TWS-CAL", device);
+            }
+            catch (Exception e)
+            {
+                CLogger.Error(e);
+            }
+        }
+
+        public string ConnectToEventService(string tokenGuid)
+        {
+            try
+            {
+                return _ws_toolkit.TWS_ConnectToEventService(tokenGuid);
+            }
+            catch (Exception e)
+            {
+                CLogger.Error(e);
+                return null;
+            }
+        }
+
+        public CTLKGenericEvent GetEvent(string eventId)
+        {
+            try
+            {
+                return _ws_toolkit.TWS_GetEvent(eventId);
+            }
+            catch (Exception e)
+            {
+                CLogger.Error(e);
+                return null;
+            }
+        }
+
+        public void DisconnectFromEventService(string eventId)
+        {
+            try
+            {
+                _ws_toolkit.TWS_DisconnectFromEventService(eventId);
+            }
+            catch (Exception e)
+            {
+                CLogger.Error(e);
+            }
         }
 
         public void MakeCall(string tokenGuid, string number)
