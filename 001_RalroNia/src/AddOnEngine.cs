@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows;
+using RalroNia.SELDAREX;
 using RalroNia.Theme;
 using RalroNia.Tools;
 using RalroNia.TWS;
@@ -240,6 +241,7 @@ namespace RalroNia
                     DaldaTor.CLogger.Info(CStringRessources.DBG_STRING_CLIENTSTATECHANGE, newState);
 
                     LyncClientState = newState;
+                    CTwsController.Instance.LyncConnected = newState == Microsoft.Lync.Model.ClientState.SignedIn;
 
                     if (LyncClientState == Microsoft.Lync.Model.ClientState.SignedIn)
                     {

@@ -4,12 +4,10 @@ using System.Windows.Controls;
 using System.Windows.Automation;
 using DaldaTor;
 using RalroNia.SELDAREX;
-using RalroNia.Lync.Cache;
-using RalroNia.Lync;
 using RalroNia.Theme.Components;
 using RalroNia.Tools;
-using RalroNia.KeyAndMouse;
 using RalroNia.Theme;
+using RalroNia.TWS;
 
 namespace RalroNia
 {
@@ -41,13 +39,13 @@ namespace RalroNia
             // The theme name must match a theme known to ThemeManager; the version then reapplies
             // it.
             ThemeManager.ChangeTheme("Lync 2013");
-            CSeldarexController.Instance.Version.UpdateTheme();
+            CTwsController.Instance.Version.UpdateTheme();
         }
 
         private void buttonSkype_Click(object sender, RoutedEventArgs e)
         {
             ThemeManager.ChangeTheme("Skype for Business");
-            CSeldarexController.Instance.Version.UpdateTheme();
+            CTwsController.Instance.Version.UpdateTheme();
         }
     }
 }

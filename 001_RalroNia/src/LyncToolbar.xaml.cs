@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Lync.Model;
 using RalroNia.SELDAREX;
-using RalroNia.SELDAREX.Lync;
 using DaldaTor;
 using System.Windows.Automation;
 

@@ -324,7 +324,7 @@ namespace DaldaTor
 
         private static String getCurrentMethod()
         {
-            String[] lstIgnoreClass = { "CLogger", "ClTrace", "CExceptionManager" };
+            String[] lstIgnoreClass = { "CLogger", "ClTrace", "CExceptionManager", "CMethodLogger" };
 
             #region getCurrentMethod
             StackFrame sf = null;

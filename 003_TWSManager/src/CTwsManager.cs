@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using DaldaTor;
 using Telvirex.TWS.GenericClass;
-using TWS_Constants;
 using TWS_Database;
 
 namespace TWS_Manager

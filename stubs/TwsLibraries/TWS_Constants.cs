@@ -11,8 +11,6 @@ using System.Xml.Serialization;
 
 namespace TWS_Constants
 {
-    public enum EConnectionType { HTTP, HTTPS }
-
     public enum EApiKeyScope { WsAccess, External }
 
     public enum ECryptProtocol { Api }

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 
 namespace TWS_Database
 {
+    public enum EConnectionType { HTTP, HTTPS }
+
     public class CResult
     {
         public bool Ok { get; set; }

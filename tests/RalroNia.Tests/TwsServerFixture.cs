@@ -4,7 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Telvirex.TWS.GenericClass;
-using TWS_Constants;
+using TWS_Database;
 using TWS_Manager;
 using Xunit;
 

@@ -7,12 +7,13 @@ using System.Threading.Tasks;
 using Microsoft.Lync.Model;
 using System.Windows;
 using System.Windows.Automation;
-using SELDAREX_Constants;
-using SELDAREX_Manager;
+using TWS_Constants;
+using TWS_Manager;
+using RalroNia.TWS;
 using RalroNia.Tools;
 using RalroNia.Languages;
 using DaldaTor;
-using SELDAREX_Database;
+using TWS_Database;
 
 namespace RalroNia.SELDAREX
 {
@@ -63,7 +64,7 @@ namespace RalroNia.SELDAREX
         private void onMakeCall(string number)
         {
             // The number is passed on to the controller unchanged.
-            CSeldarexController.Instance.MakeCall(number);
+            CTwsController.Instance.MakeCall(number);
         }
         
         private bool _showLoading;
@@ -71,7 +72,7 @@ namespace RalroNia.SELDAREX
         private bool _showNextPage;
         private int _selectedItemIndex;
         private DelegateCommand<string> _command_ChangePage;
-        private DelegateCommand<SELDAREX_Database.CContact> _command_UpdateContact;
+        private DelegateCommand<TWS_Database.CContact> _command_UpdateContact;
 
         
         public bool ShowPreviousPage
@@ -107,13 +108,13 @@ namespace RalroNia.SELDAREX
                 return _command_ChangePage;
             }
         }
-        public DelegateCommand<SELDAREX_Database.CContact> Command_UpdateContact
+        public DelegateCommand<TWS_Database.CContact> Command_UpdateContact
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (_command_UpdateContact == null)
-                    _command_UpdateContact = new DelegateCommand<SELDAREX_Database.CContact>(UpdateSelectedContact);
+                    _command_UpdateContact = new DelegateCommand<TWS_Database.CContact>(UpdateSelectedContact);
                 return _command_UpdateContact;
             }
         }
@@ -209,7 +210,7 @@ namespace RalroNia.SELDAREX
                         ObservableCollection<CContact> temp_contacts_to_display = new ObservableCollection<CContact>();
                         if (!string.IsNullOrWhiteSpace(currentName))
                         {
-                            result = CSeldarexController.Instance.SearchPeople(currentName);
+                            result = CTwsController.Instance.SearchPeople(currentName);
                             // A count with no result list is treated the same as no match, and the
                             // "unknown" card is shown.
                             if (result.Count == 0 || (result.Count > 0 && result.Results == null))
@@ -218,16 +219,16 @@ namespace RalroNia.SELDAREX
                                 // "unknown" label resolves in that language.
                                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Tools.LangHelper.CurrentCulture);
                                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Tools.LangHelper.CurrentCulture);
-                                var v2 = new SELDAREX_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
+                                var v2 = new TWS_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
                                 // The phone entry is added only when the text is a number, so a
                                 // call can still be placed to an unknown caller.
                                 if (CUtils.IsNumber(currentName))
                                 {
-                                    v2.Phones = new List<SELDAREX_Database.CContactInfo>();
-                                    v2.Phones.Add(new SELDAREX_Database.CContactInfo()
+                                    v2.Phones = new List<TWS_Database.CContactInfo>();
+                                    v2.Phones.Add(new TWS_Database.CContactInfo()
                                     {
                                         Key = "UNKNOW",
-                                        Type = SELDAREX_Constants.EContactInfoType.PHONE,
+                                        Type = TWS_Constants.EContactInfoType.PHONE,
                                         Value = currentName,
                                         RawValue = currentName
                                     });
@@ -240,7 +241,7 @@ namespace RalroNia.SELDAREX
                         else
                         {
                             // Empty or whitespace text gives an "unknown" card with no phones.
-                            var v3 = new SELDAREX_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
+                            var v3 = new TWS_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
                             temp_contacts_to_display.Add(v3);
                         }
 
@@ -334,20 +335,20 @@ namespace RalroNia.SELDAREX
                     // value, which is null after ClearSelectedContact.
                     if (SelectedContacts != null && SelectedContacts.Count > 0)
                     {
-                        SELDAREX_Database.CContact itemToDisplay = SelectedContacts[index];
+                        TWS_Database.CContact itemToDisplay = SelectedContacts[index];
                         SelectedContact = itemToDisplay;
                     }
                 }
             );
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private SELDAREX_Database.CContact createLyncContact(string name, Contact contactFound)
+        private TWS_Database.CContact createLyncContact(string name, Contact contactFound)
         {
             if (contactFound != null)
             {
-                var currentContact = new SELDAREX_Database.CContact() { Lastname = name };
+                var currentContact = new TWS_Database.CContact() { Lastname = name };
                 if (currentContact.Phones == null)
-                    currentContact.Phones = new List<SELDAREX_Database.CContactInfo>();
+                    currentContact.Phones = new List<TWS_Database.CContactInfo>();
                 var contactInfos = (List<object>)contactFound.GetContactInformation(ContactInformationType.ContactEndpoints);
                 // Only home, mobile, work and other phone endpoints are kept. Any other endpoint
                 // type is skipped.
@@ -356,16 +357,16 @@ namespace RalroNia.SELDAREX
                     switch (phone.Type)
                     {
                         case ContactEndpointType.HomePhone:
-                            currentContact.Phones.Add(new SELDAREX_Database.CContactInfo() { Label = "Home Phone", Key = "HOME", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
+                            currentContact.Phones.Add(new TWS_Database.CContactInfo() { Label = "Home Phone", Key = "HOME", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
                             break;
                         case ContactEndpointType.MobilePhone:
-                            currentContact.Phones.Add(new SELDAREX_Database.CContactInfo() { Label = "Mobile Phone", Key = "MOBILE", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
+                            currentContact.Phones.Add(new TWS_Database.CContactInfo() { Label = "Mobile Phone", Key = "MOBILE", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
                             break;
                         case ContactEndpointType.WorkPhone:
-                            currentContact.Phones.Add(new SELDAREX_Database.CContactInfo() { Label = "Work Phone", Key = "WORK", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
+                            currentContact.Phones.Add(new TWS_Database.CContactInfo() { Label = "Work Phone", Key = "WORK", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
                             break;
                         case ContactEndpointType.OtherPhone:
-                            currentContact.Phones.Add(new SELDAREX_Database.CContactInfo() { Label = "Other Phone", Key = "OTHER", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
+                            currentContact.Phones.Add(new TWS_Database.CContactInfo() { Label = "Other Phone", Key = "OTHER", Type = EContactInfoType.PHONE, Value = phone.DisplayName });
                             break;
                     }
                 }

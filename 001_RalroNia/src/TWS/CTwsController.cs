@@ -1,5 +1,4 @@
 using Telvirex.TWS.GenericClass;
-using Hardcodet.Wpf.TaskbarNotification;
 using Microsoft.Lync.Controls;
 using Microsoft.Lync.Model;
 using Microsoft.Lync.Model.Conversation;

@@ -63,9 +63,9 @@ namespace RalroNia.Tools
             else
                 CurrentCulture = culture;
 
-            // Ids not in AllCultures, such as "System", fall back to en-US for both culture and UI
+            // Ids not in AllCultures, and "System", fall back to en-US for both culture and UI
             // culture.
-            if (AllCultures.Count(u => u.CultureId == CurrentCulture) != 0)
+            if (AllCultures.Count(u => u.CultureId == CurrentCulture && u.CultureId != "System") != 0)
             {
                 // Only the calling thread's culture changes; other threads keep theirs.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo(CurrentCulture);

@@ -6,7 +6,6 @@ using System.Windows.Automation;
 using System.Windows.Input;
 using Lync = Microsoft.Lync.Model;
 using RalroNia;
-using RalroNia.SELDAREX.Lync;
 using RalroNia.Tools;
 using DaldaTor;
 

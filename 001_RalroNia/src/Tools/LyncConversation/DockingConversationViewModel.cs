@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows;
+using Microsoft.Lync.Model;
+using Microsoft.Lync.Model.Conversation;
+using Microsoft.Lync.Model.Extensibility;
+
+namespace RalroNia.Tools.LyncConversation
+{
+    /// <summary>
+    /// Follows the chat conversation with one contact, the one already open or the next one started, and docks its
+    /// window into a parent window.
+    /// </summary>
+    public class DockingConversationViewModel
+    {
+        private string _username;
+        private ConversationManager _conversationManager;
+        private ConversationWindow _window;
+
+        public event EventHandler ConversationAddedEvent;
+        public event EventHandler ConversationWindowNeedsSizeChangedEvent;
+
+        /// <summary>
+        /// The smallest size of the conversation window; empty until there is one.
+        /// </summary>
+        public Size MinSize
+        {
+            get { return _window == null ? new Size(0, 0) : new Size(_window.MinWidth, _window.MinHeight); }
+        }
+
+        public void Init(string username)
+        {
+            _username = username;
+            _conversationManager = LyncClient.GetClient(false).ConversationManager;
+            _conversationManager.ConversationAdded += conversationAdded;
+            Conversation existing = _conversationManager.Conversations.FirstOrDefault(isWithContact);
+            if (existing != null)
+                attach(existing);
+        }
+
+        public void Unregister()
+        {
+            if (_conversationManager != null)
+                _conversationManager.ConversationAdded -= conversationAdded;
+            if (_window != null)
+            {
+                _window.NeedsSizeChange -= windowNeedsSizeChange;
+                _window.Undock();
+                _window = null;
+            }
+        }
+
+        public void RedockConversation(IntPtr handle)
+        {
+            if (_window != null)
+                _window.Dock(handle);
+        }
+
+        private bool isWithContact(Conversation conversation)
+        {
+            return conversation.Participants.Any(p => string.Equals(p.Contact.Uri, _username, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private void conversationAdded(object sender, ConversationManagerEventArgs e)
+        {
+            if (isWithContact(e.Conversation))
+                attach(e.Conversation);
+        }
+
+        private void attach(Conversation conversation)
+        {
+            _window = LyncClient.GetAutomation().GetConversationWindow(conversation);
+            _window.NeedsSizeChange += windowNeedsSizeChange;
+            ConversationAddedEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void windowNeedsSizeChange(object sender, EventArgs e)
+        {
+            ConversationWindowNeedsSizeChangedEvent?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}
