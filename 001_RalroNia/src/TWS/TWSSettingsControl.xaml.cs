@@ -63,6 +63,10 @@ namespace RalroNia.TWS
             this.InitializeComponent();
             checkAutoStart();
 
+            // The stored password is shown before the change event is followed, so that showing it is no change.
+            passwordBox.Password = CTwsController.Instance.Settings.Password ?? string.Empty;
+            passwordBox.PasswordChanged += passwordBox_PasswordChanged;
+
             // Selection is applied on Loaded rather than here so the index is set once the list
             // items exist.
             this.MenuList.Loaded += MenuList_Loaded; 
@@ -191,6 +195,13 @@ namespace RalroNia.TWS
                 CTwsController.Instance.Settings = CSettings.Load();
                 Close();
             }
+        }
+
+        // The PasswordBox has no bindable password: its changes are passed to the settings
+        //
+        private void passwordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            CTwsController.Instance.Settings.Password = passwordBox.Password;
         }
 
         // Check if AutoStart is checked

@@ -120,6 +120,14 @@ namespace RalroNia.Tools
         }
 
         #region DataBinding
+        /// <summary>
+        /// The text of a key in the current language, for bindings: "Item[]" refreshes them all.
+        /// </summary>
+        public string this[string key]
+        {
+            get { return GetString(key); }
+        }
+
         // Notify datacontext if resource have changed
         //
         public Language Resource { get { return mResource; } }
