@@ -34,6 +34,25 @@ namespace RalroNia.Tests
             return Self.Contact.GetContactInformation(type);
         }
 
+        // Job 5: the engine reports the client's state and follows the user's availability.
+        [Fact]
+        public void Init_ReportsTheSignedInClient_AndFollowsTheAvailability()
+        {
+            var states = new List<ClientState>();
+            var availabilities = new List<ContactAvailability>();
+            LyncEngine.Instance.Disconnect();
+            LyncEngine.Instance.LyncClientStateChanged += states.Add;
+            LyncEngine.Instance.LyncClientAvailabilityChanged += availabilities.Add;
+            publish(ContactAvailability.Free, "");
+
+            Assert.True(LyncEngine.Instance.Init());
+            publish(ContactAvailability.DoNotDisturb, "");
+
+            Assert.Equal(new[] { ClientState.SignedIn }, states.ToArray());
+            Assert.Equal(new[] { ContactAvailability.Free, ContactAvailability.DoNotDisturb }, availabilities.ToArray());
+            LyncEngine.Instance.Disconnect();
+        }
+
         [Fact]
         public void InCall_PublishesBusyWithTheNote_AndIdlePutsBackWhatWasThere()
         {
