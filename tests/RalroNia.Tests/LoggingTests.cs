@@ -6,6 +6,9 @@ using NLog.Config;
 using NLog.Targets;
 using Xunit;
 
+// The logging tests read NLog's one configuration, which every test that logs writes to: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RalroNia.Tests
 {
     // Job 11: DaldaTor.CLogger writes through NLog (ClTrace forwards to it).
