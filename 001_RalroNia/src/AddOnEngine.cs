@@ -272,6 +272,7 @@ namespace RalroNia
                         LyncEngine.Instance.Disconnect();
                         LyncUIMonitor2.Instance.OnLyncMouseEnter -= onLyncMouseEnter;
                         LyncUIMonitor2.Instance.OnLyncMouseLeave -= onLyncMouseLeave;
+                        LyncUIMonitor2.Instance.OnLyncMouseClick -= onLyncMouseClick;
                         LyncUIMonitor2.Instance.Dispose();
                     }
                 }

@@ -23,6 +23,7 @@ namespace RalroNia
         private AutomationItemHelper _window;
         private int _processId;
         private AutomationElement _currentEntry;
+        private LyncMouseEventArgs _currentArgs;
         private AutomationElement _selectedEntry;
 
         public event EventHandler<LyncMouseEventArgs> OnLyncMouseEnter;
@@ -53,18 +54,27 @@ namespace RalroNia
         public void StartMonitoring()
         {
             Cleanup();
-            Process client = Process.GetProcessesByName("lync").FirstOrDefault(p => p.MainWindowHandle != IntPtr.Zero);
-            if (client == null)
-            {
-                CLogger.Warn("No window of the chat client to watch");
-                return;
-            }
-            _processId = client.Id;
-            _window = new AutomationItemHelper(AutomationElement.FromHandle(client.MainWindowHandle));
-            _window.AddEventHandler(SelectionItemPattern.ElementSelectedEvent, TreeScope.Descendants, onElementSelected);
+            if (!attachToClient())
+                CLogger.Warn("No window of the chat client to watch yet");
             _timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(200) };
             _timer.Tick += onTick;
             _timer.Start();
+        }
+
+        /// <summary>
+        /// Watches the client's main window once it has one: it has none while the client sits in the notification area.
+        /// </summary>
+        private bool attachToClient()
+        {
+            if (_window != null)
+                return true;
+            Process client = Process.GetProcessesByName("lync").FirstOrDefault(p => p.MainWindowHandle != IntPtr.Zero);
+            if (client == null)
+                return false;
+            _processId = client.Id;
+            _window = new AutomationItemHelper(AutomationElement.FromHandle(client.MainWindowHandle));
+            _window.AddEventHandler(SelectionItemPattern.ElementSelectedEvent, TreeScope.Descendants, onElementSelected);
+            return true;
         }
 
         public void StopMonitoring()
@@ -94,6 +104,8 @@ namespace RalroNia
             AutomationElement entry = null;
             try
             {
+                if (!attachToClient())
+                    return;
                 var cursor = System.Windows.Forms.Cursor.Position;
                 entry = contactEntry(AutomationElement.FromPoint(new Point(cursor.X, cursor.Y)));
             }
@@ -103,11 +115,15 @@ namespace RalroNia
             }
             if (Equals(entry, _currentEntry))
                 return;
+            // Leave gets the arguments built at enter: the entry may be gone from the client's list by now.
             if (_currentEntry != null)
-                OnLyncMouseLeave?.Invoke(this, eventArgs(_currentEntry));
+                OnLyncMouseLeave?.Invoke(this, _currentArgs);
             _currentEntry = entry;
             if (entry != null)
-                OnLyncMouseEnter?.Invoke(this, eventArgs(entry));
+            {
+                _currentArgs = eventArgs(entry);
+                OnLyncMouseEnter?.Invoke(this, _currentArgs);
+            }
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using H.NotifyIcon;
 using RalroNia.Languages;
 using RalroNia.TWS;
+using RalroNia.Tools;
 
 namespace RalroNia
 {
@@ -42,7 +43,14 @@ namespace RalroNia
                 Icon = System.Drawing.SystemIcons.Application,
                 ContextMenu = menu
             };
-            _notifyIcon.ForceCreate();
+            // The tooltip follows a change of language.
+            LangHelper.OnChangedLanguage += (sender, e) =>
+            {
+                if (_notifyIcon != null)
+                    _notifyIcon.ToolTipText = Language.Application_Name;
+            };
+            // false: no Efficiency Mode, which would run the add-on at idle priority.
+            _notifyIcon.ForceCreate(false);
         }
 
         public static void RemoveNotifyIcon()

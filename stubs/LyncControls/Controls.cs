@@ -34,7 +34,9 @@ namespace Microsoft.Lync.Controls
         public void Execute(object parameter)
         {
             LyncClient client = LyncClient.GetClient(false);
-            client.ConversationManager.AddConversation(client.ContactManager.GetContactByUri(_button.Source));
+            // The client names contacts by their sip: uri, whether the source is an e-mail address or already a uri.
+            string uri = _button.Source.StartsWith("sip:", StringComparison.OrdinalIgnoreCase) ? _button.Source : "sip:" + _button.Source;
+            client.ConversationManager.AddConversation(client.ContactManager.GetContactByUri(uri));
         }
     }
 

@@ -277,8 +277,8 @@ namespace Microsoft.Lync.Model.Extensibility
     {
         public event EventHandler NeedsSizeChange;
 
-        public double MinWidth { get; } = 350;
-        public double MinHeight { get; } = 400;
+        public double Width { get; } = 350;
+        public double Height { get; } = 400;
         public IntPtr Parent { get; private set; }
 
         public void Dock(IntPtr parent)

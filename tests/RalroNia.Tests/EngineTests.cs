@@ -131,6 +131,7 @@ namespace RalroNia.Tests
             {
                 LangHelper.ChangeCulture(other);
                 Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal("en-US", LangHelper.CurrentCulture);
                 Assert.Equal("Quit", LangHelper.GetString("NotifyIcon_Quit"));
             }
         }

@@ -176,7 +176,7 @@ namespace RalroNia.TWS
             if (MyLyncPanel.Visibility == Visibility.Visible)
             {
                 MyLyncPanel.Visibility = Visibility.Collapsed;
-                if ((sender as System.Windows.Controls.Grid).DataContext != null)
+                if ((sender as System.Windows.Controls.Grid).DataContext is Conversation)
                 {
                     Conversation conversation = (sender as System.Windows.Controls.Grid).DataContext as Conversation;
                     if (conversation.Participant != null && conversation.Participant.Emails != null && conversation.Participant.Emails.Count > 0)

@@ -18,8 +18,8 @@ namespace RalroNia.TWS
     {
         private static TWSSettingsControl _instance;
         /// <summary>
-        /// Page index applied when the menu finishes loading; -1 selects nothing, which the
-        /// selection handler turns into page 0.
+        /// Page index applied when the menu finishes loading; -1 clears the menu's first
+        /// selection, which the selection handler turns back into page 0.
         /// </summary>
         private static int _openPage = -1;
         private RegistryKey rkApp;

@@ -63,8 +63,8 @@ namespace RalroNia.Tools
             else
                 CurrentCulture = culture;
 
-            // Ids not in AllCultures, and "System", fall back to en-US for both culture and UI
-            // culture.
+            // Ids not in AllCultures, and "System", fall back to en-US for the culture, the UI
+            // culture and CurrentCulture.
             if (AllCultures.Count(u => u.CultureId == CurrentCulture && u.CultureId != "System") != 0)
             {
                 // Only the calling thread's culture changes; other threads keep theirs.
@@ -73,6 +73,7 @@ namespace RalroNia.Tools
             }
             else
             {
+                CurrentCulture = "en-US";
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             }

@@ -21,11 +21,11 @@ namespace RalroNia.Tools.LyncConversation
         public event EventHandler ConversationWindowNeedsSizeChangedEvent;
 
         /// <summary>
-        /// The smallest size of the conversation window; empty until there is one.
+        /// The size of the conversation window, which the panel takes as its smallest; empty until there is one.
         /// </summary>
         public Size MinSize
         {
-            get { return _window == null ? new Size(0, 0) : new Size(_window.MinWidth, _window.MinHeight); }
+            get { return _window == null ? new Size(0, 0) : new Size(_window.Width, _window.Height); }
         }
 
         public void Init(string username)
@@ -58,7 +58,8 @@ namespace RalroNia.Tools.LyncConversation
 
         private bool isWithContact(Conversation conversation)
         {
-            return conversation.Participants.Any(p => string.Equals(p.Contact.Uri, _username, StringComparison.OrdinalIgnoreCase));
+            // The client's contact uris carry the sip: scheme; the username is the bare e-mail address.
+            return conversation.Participants.Any(p => string.Equals(p.Contact.Uri, "sip:" + _username, StringComparison.OrdinalIgnoreCase));
         }
 
         private void conversationAdded(object sender, ConversationManagerEventArgs e)
