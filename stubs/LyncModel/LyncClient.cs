@@ -242,9 +242,22 @@ namespace Microsoft.Lync.Model.Conversation
         public Contact Contact { get; internal set; }
     }
 
+    public class ParticipantCollectionChangedEventArgs : EventArgs
+    {
+        public Participant Participant { get; internal set; }
+    }
+
     public class Conversation
     {
+        public event EventHandler<ParticipantCollectionChangedEventArgs> ParticipantAdded;
+
         public IList<Participant> Participants { get; } = new List<Participant>();
+
+        internal void AddParticipant(Participant participant)
+        {
+            Participants.Add(participant);
+            ParticipantAdded?.Invoke(this, new ParticipantCollectionChangedEventArgs { Participant = participant });
+        }
     }
 
     public class ConversationManagerEventArgs : EventArgs
@@ -258,13 +271,13 @@ namespace Microsoft.Lync.Model.Conversation
 
         public IList<Conversation> Conversations { get; } = new List<Conversation>();
 
-        /// <summary>Starts a conversation with that contact.</summary>
+        /// <summary>Starts a conversation with that contact, who joins it once it is added, as in the client.</summary>
         public Conversation AddConversation(Contact participant)
         {
             var conversation = new Conversation();
-            conversation.Participants.Add(new Participant { Contact = participant });
             Conversations.Add(conversation);
             ConversationAdded?.Invoke(this, new ConversationManagerEventArgs { Conversation = conversation });
+            conversation.AddParticipant(new Participant { Contact = participant });
             return conversation;
         }
     }

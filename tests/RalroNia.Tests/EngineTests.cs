@@ -8,6 +8,7 @@ using System.Threading;
 using Microsoft.Lync.Model;
 using RalroNia.Languages;
 using RalroNia.Tools;
+using RalroNia.Tools.LyncConversation;
 using RalroNia.TWS;
 using Telvirex.TWS.GenericClass;
 using TWS_Constants;
@@ -80,6 +81,25 @@ namespace RalroNia.Tests
 
             Assert.Equal(ContactAvailability.Away, read(ContactInformationType.Availability));
             Assert.Equal("back soon", read(ContactInformationType.PersonalNote));
+        }
+    }
+
+    // Job 9: the call window docks the chat that is started with a participant.
+    public class DockingTests
+    {
+        [Fact]
+        public void NewChat_IsDockedOnceTheContactJoinsIt()
+        {
+            LyncClient client = LyncClient.GetClient(false);
+            var docking = new DockingConversationViewModel();
+            int added = 0;
+            docking.ConversationAddedEvent += (sender, e) => added++;
+            docking.Init("dock@example.com");
+
+            client.ConversationManager.AddConversation(client.ContactManager.GetContactByUri("sip:dock@example.com"));
+            docking.Unregister();
+
+            Assert.Equal(1, added);
         }
     }
 

@@ -66,6 +66,21 @@ namespace RalroNia.Tools.LyncConversation
         {
             if (isWithContact(e.Conversation))
                 attach(e.Conversation);
+            else
+                e.Conversation.ParticipantAdded += participantAdded;
+        }
+
+        /// <summary>
+        /// The contact of a new conversation joins it after it is added: attach once it is there.
+        /// </summary>
+        private void participantAdded(object sender, ParticipantCollectionChangedEventArgs e)
+        {
+            Conversation conversation = (Conversation)sender;
+            if (isWithContact(conversation))
+            {
+                conversation.ParticipantAdded -= participantAdded;
+                attach(conversation);
+            }
         }
 
         private void attach(Conversation conversation)
