@@ -341,7 +341,7 @@ namespace TWS_Manager
         {
             try
             {
-                 _ws_toolkit.TWS_ReconnectCall(tokenGuid, connectionId, device,connectionId,device);
+                 _ws_toolkit.TWS_ReconnectCallActive(tokenGuid, device);
             }
             catch (Exception e)
             {
@@ -369,8 +369,8 @@ namespace TWS_Manager
             try
             {
                 result = _ws_user.TWS_GetMyAlerter(tokenGuid);
-                if(string.IsNullOrWhiteSpace(result))
-                    CUtils.ReplaceInvalidXmlCharacters(result);
+                if(!string.IsNullOrWhiteSpace(result))
+                    result = CUtils.ReplaceInvalidXmlCharacters(result);
             }
             catch (Exception e)
             {

@@ -58,8 +58,8 @@ namespace TwsServer {
         [System.ServiceModel.OperationContractAttribute(Action="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_MakeCallByDefaultDevice", ReplyAction="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_MakeCallByDefaultDeviceResponse")]
         int TWS_MakeCallByDefaultDevice(string tokenGuid, string szTo);
 
-        [System.ServiceModel.OperationContractAttribute(Action="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_ReconnectCall", ReplyAction="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_ReconnectCallResponse")]
-        int TWS_ReconnectCall(string tokenGuid, string szCall, string szDevice, string szHeldCall, string szHeldDevice);
+        [System.ServiceModel.OperationContractAttribute(Action="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_ReconnectCallActive", ReplyAction="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_ReconnectCallActiveResponse")]
+        int TWS_ReconnectCallActive(string tokenGuid, string szDevice);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_RetrieveCall", ReplyAction="http://toolkitwebsvc.example/IToolkitWebSvc/TWS_RetrieveCallResponse")]
         int TWS_RetrieveCall(string tokenGuid, string szCall, string szDevice);

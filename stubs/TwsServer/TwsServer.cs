@@ -558,13 +558,15 @@ namespace TwsServer
         }
 
         /// <summary>Ends the active call, then takes back the held one.</summary>
-        public int TWS_ReconnectCall(string tokenGuid, string szCall, string szDevice, string szHeldCall, string szHeldDevice)
+        public int TWS_ReconnectCallActive(string tokenGuid, string szDevice)
         {
             return change(tokenGuid, device =>
             {
-                if (szDevice != device || !clear(szCall, device))
+                Call active, held;
+                if (szDevice != device || !activeAndHeld(device, out active, out held))
                     return false;
-                setState(szHeldCall, device, EConnectionState.held, EConnectionState.established);
+                clear(active.Legs.First(l => l.Device == device).ConnectionId, device);
+                held.Legs.First(l => l.Device == device).State = EConnectionState.established;
                 return true;
             });
         }

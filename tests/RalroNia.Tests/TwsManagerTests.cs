@@ -95,6 +95,30 @@ namespace RalroNia.Tests
         }
 
         [Fact]
+        public void Reconnect_EndsTheActiveCall_AndTakesBackTheHeldOne()
+        {
+            using (var alice = new SignedInUser(_fixture, "alice"))
+            using (var bob = new SignedInUser(_fixture, "bob"))
+            using (var carol = new SignedInUser(_fixture, "carol"))
+            {
+                var web = alice.Manager.WebManager;
+                var token = alice.Info.Token.Guid;
+                web.MakeCall(token, "202");
+                web.AnswerCall(bob.Info.Token.Guid, bob.Next(c => c.m_Connections[0].m_currentState == EConnectionState.delivered).m_connectionId, "202");
+                var withBob = alice.Next(c => c.m_Connections[0].m_currentState == EConnectionState.established);
+                web.HoldCall(token, withBob.m_connectionId, "201");
+                web.MakeCall(token, "203");
+                web.AnswerCall(carol.Info.Token.Guid, carol.Next(c => c.m_Connections[0].m_currentState == EConnectionState.delivered).m_connectionId, "203");
+                var withCarol = alice.Next(c => c.m_Connections[0].m_connectionId != withBob.m_connectionId && c.m_Connections[0].m_currentState == EConnectionState.established);
+
+                web.ReconnectCall(token, withCarol.m_connectionId, "201");
+                Assert.Equal(EConnectionState.cleared, carol.Next(c => c.m_ccoState == EStateCCO.Clear).m_currentState);
+                alice.Next(c => c.m_Connections[0].m_connectionId == withBob.m_connectionId && c.m_Connections[0].m_currentState == EConnectionState.established);
+                web.ClearCall(token, withBob.m_connectionId, "201");
+            }
+        }
+
+        [Fact]
         public void CheckAdminUser_TakesThePasswordHashSaltedWithTheTime()
         {
             using (var manager = _fixture.NewManager())

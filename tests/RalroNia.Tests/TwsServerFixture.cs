@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Telvirex.TWS.GenericClass;
@@ -64,13 +65,14 @@ namespace RalroNia.Tests
             get { return Manager.UserInformation[0]; }
         }
 
-        /// <summary>Waits for the next call event whose first call matches.</summary>
+        /// <summary>Waits for the next call event with a call that matches, and gives that call's first connection.</summary>
         public CGenericConnection Next(Func<CGenericCCo, bool> match)
         {
             while (Calls.TryTake(out CGenericCCo[] ccos, 10000))
             {
-                if (ccos.Length > 0 && match(ccos[0]))
-                    return ccos[0].m_Connections[0];
+                CGenericCCo found = ccos.FirstOrDefault(match);
+                if (found != null)
+                    return found.m_Connections[0];
             }
             throw new TimeoutException("no such call event");
         }
