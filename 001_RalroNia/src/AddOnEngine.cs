@@ -248,7 +248,9 @@ namespace RalroNia
                         DaldaTor.CLogger.Info(CStringRessources.INF_STRING_LAUNCHLITE);
 
                         // LyncUIMonitor2 is started on the UI thread; this handler runs on
-                        // whatever thread raised the state change.
+                        // whatever thread raised the state change. The event is reset before the
+                        // delegate is queued, so its signal cannot be cleared here.
+                        resetEvent.Reset();
                         CApplicationExtensions.ExecOnUiThread(Application.Current, () =>
                         {
                             DaldaTor.CLogger.Info("Start LyncUIMonitor2 .....");
@@ -258,7 +260,6 @@ namespace RalroNia
                         // The UI-thread delegate must run StartMonitoring before the mouse
                         // handlers are attached below, so this thread blocks until that delegate
                         // signals the event.
-                        resetEvent.Reset();
                         resetEvent.WaitOne();
                         DaldaTor.CLogger.Info("Start .....Event");
                         LyncUIMonitor2.Instance.OnLyncMouseEnter += onLyncMouseEnter;

@@ -429,9 +429,8 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void PublishInCall()
 		{
-			// Throws if Init never obtained a client, because the client is not checked for null
-			// here.
-			if (this._lyncClient.State == ClientState.SignedIn)
+			// Does nothing while no client is connected.
+			if (this._lyncClient != null && this._lyncClient.State == ClientState.SignedIn)
 			{
 				// The previous values are overwritten on every call, even when nothing is
 				// published. A second PublishInCall during a call therefore saves the in-call Busy
@@ -458,7 +457,7 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void PublishIdle()
 		{
-			if (this._lyncClient.State == ClientState.SignedIn)
+			if (this._lyncClient != null && this._lyncClient.State == ClientState.SignedIn)
 			{
 				ContactAvailability contactAvailability = this.getState();
 				string strA = this.getNote();
@@ -573,9 +572,8 @@ namespace RalroNia
 				{
 					this._allContacts = new Dictionary<string, Contact>();
 				}
-				// Every group or contact change rebuilds the whole cache from all groups. Contacts
-				// already in the cache are skipped by addContact, so their handlers are not
-				// attached twice.
+				// Every group or contact change rebuilds the whole cache from all groups. addContact
+				// removes a contact's handlers before adding them, so they are never attached twice.
 				this._allContacts.Clear();
 				if (this._lyncClient != null)
 				{
@@ -605,6 +603,8 @@ namespace RalroNia
 				if (!this._allContacts.ContainsKey(key))
 				{
 					this._allContacts.Add(key, contact);
+					contact.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
+					contact.SettingChanged -= new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
 					contact.ContactInformationChanged += new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
 					contact.SettingChanged += new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
 				}
@@ -635,12 +635,13 @@ namespace RalroNia
 			try
 			{
 				// Throws inside the try if the cache was never built. That is caught and logged,
-				// and null is returned.
-				if (this._allContacts.ContainsKey(search))
+				// and null is returned. The cache is read and changed under the contacts lock, as a
+				// client event may be rebuilding it; the search itself runs outside the lock.
+				lock (LyncEngine._lockerContacts)
 				{
-					contact = this._allContacts[search];
+					this._allContacts.TryGetValue(search, out contact);
 				}
-				else
+				if (contact == null)
 				{
 					IAsyncResult asyncResult = this._lyncClient.ContactManager.BeginSearch(search, SearchProviders.Default, SearchFields.DisplayName, SearchOptions.IncludeContactsWithoutSipOrTelUri, 10U, null, search);
 					// Blocks the calling thread until the directory search finishes. There is no
@@ -665,7 +666,10 @@ namespace RalroNia
 										contact = contact3;
 									}
 									contact2 = contact3;
-									this.addContact(contact3);
+									lock (LyncEngine._lockerContacts)
+									{
+										this.addContact(contact3);
+									}
 								}
 							}
 						}
@@ -682,13 +686,20 @@ namespace RalroNia
 		}
 
 		/// <summary>
-		/// Completes the publish started in sendPublishRequest. Any error raised by the client
-		/// surfaces here on the callback thread and is not caught.
+		/// Completes the publish started in sendPublishRequest. An error raised by the client, or
+		/// a client disconnected in the meantime, is logged here on the callback thread.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void publishData(IAsyncResult ar)
 		{
-			this._lyncClient.Self.EndPublishContactInformation(ar);
+			try
+			{
+				this._lyncClient.Self.EndPublishContactInformation(ar);
+			}
+			catch (Exception ex)
+			{
+				CLogger.Error(ex);
+			}
 		}
 
 		private static bool _isInitiated;

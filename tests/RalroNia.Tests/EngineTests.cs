@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Lync.Model;
 using RalroNia.Languages;
@@ -82,6 +83,41 @@ namespace RalroNia.Tests
             Assert.Equal(ContactAvailability.Away, read(ContactInformationType.Availability));
             Assert.Equal("back soon", read(ContactInformationType.PersonalNote));
         }
+
+        [Fact]
+        public void Publish_WithoutAClient_LeavesThePresenceAlone()
+        {
+            publish(ContactAvailability.Free, "");
+            LyncEngine.Instance.Disconnect();
+
+            LyncEngine.Instance.PublishInCall();
+            LyncEngine.Instance.PublishIdle();
+
+            Assert.Equal(ContactAvailability.Free, read(ContactInformationType.Availability));
+        }
+
+        // The contact cache is rebuilt on each change of a contact, and follows each contact once.
+        [Fact]
+        public void ContactCache_FollowsEachContactOnce_AcrossRebuilds()
+        {
+            IList<Microsoft.Lync.Model.Group.Group> groups = LyncClient.GetClient(false).ContactManager.Groups;
+            groups[0].Add(Self.Contact);
+            try
+            {
+                Assert.True(LyncEngine.Instance.Init());
+                LyncEngine.Instance.GetSelectedContact("nobody");
+                publish(ContactAvailability.Free, "one");
+                publish(ContactAvailability.Free, "two");
+
+                var changed = (Delegate)typeof(Contact).GetField("ContactInformationChanged", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Self.Contact);
+                Assert.Single(changed.GetInvocationList(), d => d.Method.Name == "contact_ContactInformationChanged");
+            }
+            finally
+            {
+                groups[0].Remove(Self.Contact);
+                LyncEngine.Instance.Disconnect();
+            }
+        }
     }
 
     // Job 9: the call window docks the chat that is started with a participant.
@@ -133,12 +169,18 @@ namespace RalroNia.Tests
             var settings = new CSettings { Server = "tws01", Username = "alice", Password = "secret", OpenInfocardOnClick = true, Culture = "fr-FR" };
             Assert.True(settings.MustSave && settings.MustRestart);
             settings.Save();
+            Assert.DoesNotContain("secret", File.ReadAllText(_file));
+            Assert.Contains("<Password>", File.ReadAllText(_file));
 
             CSettings loaded = CSettings.Load();
             Assert.Equal(new object[] { "tws01", "alice", "secret", true, "fr-FR" },
                 new object[] { loaded.Server, loaded.Username, loaded.Password, loaded.OpenInfocardOnClick, loaded.Culture });
             Assert.False(loaded.MustSave);
             Assert.False(loaded.MustRestart);
+
+            // A file that holds the password in clear, as older ones do, still gives it.
+            File.WriteAllText(_file, Regex.Replace(File.ReadAllText(_file), "<Password>[^<]*</Password>", "<Password>secret</Password>"));
+            Assert.Equal("secret", CSettings.Load().Password);
         }
 
         [Fact]

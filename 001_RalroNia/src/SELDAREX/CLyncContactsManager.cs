@@ -71,6 +71,7 @@ namespace RalroNia.SELDAREX
         private bool _showPreviousPage;
         private bool _showNextPage;
         private int _selectedItemIndex;
+        private int _lookup;
         private DelegateCommand<string> _command_ChangePage;
         private DelegateCommand<TWS_Database.CContact> _command_UpdateContact;
 
@@ -197,6 +198,8 @@ namespace RalroNia.SELDAREX
             try
             {
                 ShowLoading = true;
+                // Each lookup is numbered, so only the latest one shows its matches.
+                int lookup = Interlocked.Increment(ref _lookup);
                 CSearchResult result = null;
                 if (result == null)
                 {
@@ -211,9 +214,9 @@ namespace RalroNia.SELDAREX
                         if (!string.IsNullOrWhiteSpace(currentName))
                         {
                             result = CTwsController.Instance.SearchPeople(currentName);
-                            // A count with no result list is treated the same as no match, and the
-                            // "unknown" card is shown.
-                            if (result.Count == 0 || (result.Count > 0 && result.Results == null))
+                            // A failed search, or a count with no result list, is treated the same
+                            // as no match, and the "unknown" card is shown.
+                            if (result == null || result.Count == 0 || (result.Count > 0 && result.Results == null))
                             {
                                 // The worker thread takes the user's language, so the localized
                                 // "unknown" label resolves in that language.
@@ -248,6 +251,9 @@ namespace RalroNia.SELDAREX
                         // Add display infos
                         Application.Current.ExecOnUiThread(() =>
                         {
+                            // A later lookup has emptied the list for its own matches.
+                            if (lookup != _lookup)
+                                return;
                             SelectedItemIndex = 1;
                             if (temp_contacts_to_display.Count > 0)
                             {

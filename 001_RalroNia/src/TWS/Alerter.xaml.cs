@@ -27,6 +27,7 @@ namespace RalroNia.TWS
 		private static Dictionary<string, Alerter> _tampon = new Dictionary<string, Alerter>();  
 
 		private CUserInformation _userInfos;
+		private bool _escapeTagValues;
 
 		#region Constructor
 		public static void Init(CTwsManager manager)
@@ -125,12 +126,14 @@ namespace RalroNia.TWS
         private void buildAlerterUrl(string url, CContact person, CGenericConnection connection)
         {
 
+            // The tag values are escaped as data as they are put in, so a separator taken from
+            // contact data cannot add or change a part of the address; Uri escapes the rest.
+            _escapeTagValues = true;
             url = replaceTags(url, person, connection, false);
+            _escapeTagValues = false;
 
             WebBrowser browser = new WebBrowser();
-            // The URL is escaped only after the tag values are put in, so characters taken from
-            // contact data get escaped as well.
-            browser.Source = new Uri(Uri.EscapeUriString(url));
+            browser.Source = new Uri(url);
 
             this.AlerterPanelRoot.Children.Add(browser); 
         }
@@ -187,7 +190,7 @@ namespace RalroNia.TWS
 						o = new HyperlinkButton();
 						((HyperlinkButton)o).Content = buttonLabel;
                         ((HyperlinkButton)o).Tag = command;
-                        ((HyperlinkButton)o).NavigateUri = (action != null) && System.Uri.IsWellFormedUriString(action, UriKind.RelativeOrAbsolute) ? new Uri(action) : null;
+                        ((HyperlinkButton)o).NavigateUri = (action != null) && System.Uri.IsWellFormedUriString(action, UriKind.Absolute) ? new Uri(action) : null;
                         ((HyperlinkButton)o).Click += alerterButton_Click;
                         ((HyperlinkButton)o).FontSize = 12;
 						((HyperlinkButton)o).FontWeight = FontWeights.Normal;
@@ -199,7 +202,7 @@ namespace RalroNia.TWS
 					case "image":
 
 						string src = replaceTags(element.Value, person, connection, true);
-						if (!string.IsNullOrWhiteSpace(src) && System.Uri.IsWellFormedUriString(src, UriKind.RelativeOrAbsolute))
+						if (!string.IsNullOrWhiteSpace(src) && System.Uri.IsWellFormedUriString(src, UriKind.Absolute))
 						{
 							o = new Image();
 							((Image)o).Source = new BitmapImage(new Uri(src));
@@ -284,7 +287,7 @@ namespace RalroNia.TWS
 			return parts.Length > 0 && !string.IsNullOrWhiteSpace(parts[0]) ? parts : null;
 		}
 
-		private static string quoteArgument(string arg)
+		internal static string quoteArgument(string arg)
 		{
 			// Arguments that are not empty and contain no whitespace or quote are passed as they
 			// are. An empty argument still gets quoted, as "", so that it keeps its place in the
@@ -539,11 +542,12 @@ namespace RalroNia.TWS
 						string valueToReplace = Regex.Escape("{" + tag + "}");
 						value = value == null ? string.Empty : value;
 						value = value.Trim();
+						if (_escapeTagValues)
+							value = Uri.EscapeDataString(value);
 
-						// The search pattern is escaped so the braces in the tag match literally.
-						// The replacement value is not escaped, so a '$' inside a contact value is
-						// treated as a substitution reference.
-						text = Regex.Replace(text, valueToReplace, value, RegexOptions.IgnoreCase);
+						// The search pattern is escaped so the braces in the tag match literally, and
+						// each '$' of the value is doubled so that it is put in as it is.
+						text = Regex.Replace(text, valueToReplace, value.Replace("$", "$$"), RegexOptions.IgnoreCase);
 
 						// When the caller number is "0" or blank, the quoted marker around it is
 						// removed too, so the text is not left with an empty or zero quoted value.

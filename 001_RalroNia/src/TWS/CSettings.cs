@@ -8,6 +8,8 @@ using TWS_Manager;
 using TWS_Constants;
 using System.Runtime.Serialization;
 using System.Threading;
+using System.Security.Cryptography;
+using System.Xml.Serialization;
 
 namespace RalroNia.TWS
 {
@@ -51,7 +53,7 @@ namespace RalroNia.TWS
             }
         }
 
-        [DataMember(EmitDefaultValue = false)]
+        [XmlIgnore]
         public string Password
         {
             get
@@ -64,6 +66,31 @@ namespace RalroNia.TWS
                 _mustSave = true;
                 _mustRestart = true;
                 RaisePropertyChanged("Password");
+            }
+        }
+
+        /// <summary>
+        /// The password as the settings file holds it, protected for the Windows user. A file that
+        /// holds it in clear, as older ones do, is read as it is.
+        /// </summary>
+        [DataMember(EmitDefaultValue = false)]
+        [XmlElement("Password")]
+        public string ProtectedPassword
+        {
+            get
+            {
+                return _password == null ? null : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(_password), null, DataProtectionScope.CurrentUser));
+            }
+            set
+            {
+                try
+                {
+                    Password = value == null ? null : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception)
+                {
+                    Password = value;
+                }
             }
         }
 

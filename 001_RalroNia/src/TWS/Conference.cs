@@ -159,8 +159,7 @@ namespace RalroNia.TWS
             _ccoId = ccoId;
             _manager = manager;
 
-            // Ticks once a second, so Duration counts seconds. Nothing in this class starts the
-            // timer, so Duration stays at zero unless the timer is enabled elsewhere.
+            // Ticks once a second, so Duration counts seconds. Update starts it.
             _timer = new Timer(1000); // Set up the timer for 1 second
             _timer.Elapsed += _timer_Elapsed; // Add your listener
 
@@ -255,6 +254,7 @@ namespace RalroNia.TWS
             // countdown.
             this.CanActionCall = true;
             this.Updated = true;
+            _timer.Enabled = true;
         }
         private void onActionCall(string parameter)
         {

@@ -203,8 +203,9 @@ namespace RalroNia.TWS
             if (Conversations != null && Conversations.Count <= 0)
             {
                 // Setting null raises Conversations changed; the next read creates a fresh empty
-                // list.
+                // list. The removed conversation is no longer the current one.
                 Conversations = null;
+                CurrentConversation = null;
             }
         }
 

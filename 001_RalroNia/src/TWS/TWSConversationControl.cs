@@ -115,10 +115,11 @@ namespace RalroNia.TWS
                 if (twsProcess != null)
                 {
                     // Extrait l'icone de l'I.O.S
-                    System.Drawing.Icon appIcon = System.Drawing.Icon.ExtractAssociatedIcon(twsProcess.MainModule.FileName);
-
-                    // Set l'icone de la fenetre
-                    this.Icon = appIcon.ToImageSource();
+                    using (System.Drawing.Icon appIcon = System.Drawing.Icon.ExtractAssociatedIcon(twsProcess.MainModule.FileName))
+                    {
+                        // Set l'icone de la fenetre
+                        this.Icon = appIcon.ToImageSource();
+                    }
                 }
 
                 this.Closed += TWSConversationControl_Closed;
@@ -170,10 +171,9 @@ namespace RalroNia.TWS
         Dictionary<string, LyncConversationPanel> dico;
         private void updateLyncConversation(object sender)
         {
-            // This method acts only while MyLyncPanel is visible. It collapses the panel first, so
-            // the panel stays hidden unless a conversation with an e-mail address shows its panel
-            // again.
-            if (MyLyncPanel.Visibility == Visibility.Visible)
+            // This method collapses the panel first, so the panel stays hidden unless a
+            // conversation with an e-mail address shows its panel again.
+            if (MyLyncPanel != null)
             {
                 MyLyncPanel.Visibility = Visibility.Collapsed;
                 if ((sender as System.Windows.Controls.Grid).DataContext is Conversation)

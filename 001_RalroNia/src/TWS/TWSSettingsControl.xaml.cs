@@ -53,6 +53,7 @@ namespace RalroNia.TWS
         private static void _instance_Closed(object sender, EventArgs e)
         {
             _instance.Closed -= _instance_Closed;
+            _instance.rkApp?.Dispose();
             _instance = null;
         }
 
@@ -209,7 +210,8 @@ namespace RalroNia.TWS
         private void checkAutoStart()
         {
             // Opened writable so the same key serves both reading and setting or deleting the Run
-            // value.
+            // value. A key opened before is closed first.
+            rkApp?.Dispose();
             rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
             if (rkApp.GetValue("TWS_Lync2013") == null)
@@ -238,10 +240,10 @@ namespace RalroNia.TWS
         {
 
             string[] args = System.Environment.GetCommandLineArgs();
-            string args_text = string.Join(" ", args);
+            string args_text = string.Join(" ", args.Select(Alerter.quoteArgument));
 
-            // The value is the joined command line of this process, so the next logon starts it
-            // with the same executable and arguments.
+            // The value is the joined command line of this process, each part quoted where it
+            // needs it, so the next logon starts it with the same executable and arguments.
             rkApp.SetValue("TWS_Lync2013", args_text);
             // Check Value
             checkAutoStart();

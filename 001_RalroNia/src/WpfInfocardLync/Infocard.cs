@@ -26,6 +26,10 @@ namespace WpfInfocardLync
         private static System.Windows.Forms.Timer _timerToClose = new System.Windows.Forms.Timer() { Interval = 200 };
         private static bool _mouseIsInElement = false;
         /// <summary>
+        /// Counts the opens, so a close decided before the latest open leaves the card alone.
+        /// </summary>
+        private static int _opened;
+        /// <summary>
         /// The static initializer replaces the timer built in the field initializer, so Tick is
         /// wired only on this second instance.
         /// </summary>
@@ -58,6 +62,7 @@ namespace WpfInfocardLync
                     // A pending close from a previous hover is cancelled so moving between entries
                     // does not hide the card just reopened.
                     _timerToClose.Stop();
+                    _opened++;
                     createWindow();
                     var screen = System.Windows.Forms.Screen.GetBounds(new System.Drawing.Point() { X = (int)leftTop.X, Y = (int)leftTop.Y });
                     var workingArea = System.Windows.Forms.Screen.GetWorkingArea(new System.Drawing.Point() { X = (int)leftTop.X, Y = (int)leftTop.Y });
@@ -138,8 +143,8 @@ namespace WpfInfocardLync
         }
         static void close()
         {
-            // The close runs on a worker thread because onClose sleeps and must not block the UI
-            // thread while holding the lock.
+            // The close runs on a worker thread because onClose sleeps, so the UI thread does not
+            // sleep itself; an open meanwhile waits for the lock.
             System.Threading.Tasks.Task.Factory.StartNew(() => onClose());
         }
         static void onClose()
@@ -153,11 +158,14 @@ namespace WpfInfocardLync
                         // The card stays open when the pointer has moved into it during the delay.
                         if (!_mouseIsInElement)
                         {
-                            Application.Current.ExecOnUiThread(() => RalroNia.SELDAREX.CLyncContactsManager.Instance.ClearSelectedContact());
+                            // Both steps run on the UI thread after any open that waited for this
+                            // lock, and are skipped once the card has been opened again.
+                            int opened = _opened;
+                            Application.Current.ExecOnUiThread(() => { if (opened == _opened) RalroNia.SELDAREX.CLyncContactsManager.Instance.ClearSelectedContact(); });
                             // The selected contact is cleared first and the window hidden 100 ms
                             // later, giving the card a moment to update before it disappears.
                             System.Threading.Thread.Sleep(100);
-                            Application.Current.ExecOnUiThread(() => _window.Hide());
+                            Application.Current.ExecOnUiThread(() => { if (opened == _opened) _window.Hide(); });
                         }
                     }
                 }

@@ -76,9 +76,9 @@ namespace RalroNia.Tools.Converters
                         
                         // The display template comes from the first user's profile parameter
                         // "EContact_AddressFormat"; its "[VALUE]" placeholder receives the
-                        // flattened address.
+                        // flattened address. Without it, the address is shown alone.
                         TWS_Database.CMiniParameter param = CTwsController.Instance.Manager.UserInformation[0].UserProfile.Parameters.FirstOrDefault(u => u.Name == "EContact_AddressFormat");
-                        string format = param.Value;
+                        string format = param != null ? param.Value : "[VALUE]";
 
                         foreach (TWS_Database.CContactInfo address in addresses)
                         {

@@ -22,7 +22,7 @@ namespace RalroNia.Tools.Converters
                 {
                     if (string.IsNullOrWhiteSpace(cnt.Company))
                     {
-                        if (cnt.Phones.Count > 0)
+                        if (cnt.Phones != null && cnt.Phones.Count > 0)
                         { disp = cnt.Phones[0].Value; }
                         else
                         {

@@ -31,7 +31,7 @@ namespace RalroNia.Tools.Converters
                     strDuration += days.ToString() + "j.";
                 }
 
-                if (hours > 0 || (days == 0 && days > 0))
+                if (hours > 0 || (hours == 0 && days > 0))
                 {
                     strDuration += hours.ToString() + "h";
                 }

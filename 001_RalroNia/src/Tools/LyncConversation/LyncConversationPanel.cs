@@ -66,7 +66,9 @@ namespace RalroNia.Tools.LyncConversation
             _dockingConversationVm.Init(Username);
 
             _myStartIMButton.Source = Username;
-            _layoutRoot.Children.Add(_myStartIMButton);
+            // Loaded again, as when switching tabs, the panel already holds its button.
+            if (_myStartIMButton.Parent == null)
+                _layoutRoot.Children.Add(_myStartIMButton);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
