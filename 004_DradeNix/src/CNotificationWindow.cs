@@ -284,16 +284,20 @@ namespace DradeNix
                         da.Completed += new EventHandler<MyDoubleAnimationEventArgs>(doubleAnimationCompleted);
                         da.Start((UserControl)toaster.Window.Content, Window.OpacityProperty);
 
-                        // This timer closes the window after 300 ms. It takes the lock again
-                        // because it runs later on the dispatcher, outside this call.
+                        // This timer closes the window after 600 ms, once the fade is over, should
+                        // the fade not have closed it. It takes the lock again because it runs
+                        // later on the dispatcher, outside this call.
                         DispatcherTimer timer = new DispatcherTimer();
-                        timer.Interval = new TimeSpan(0, 0, 0, 0, 300);
+                        timer.Interval = new TimeSpan(0, 0, 0, 0, 600);
                         timer.Tick += delegate
                         {
                             timer.Stop();
 
                             lock (locker)
                             {
+                                // A window already closed has left the list: it is closed once.
+                                if (!_openedToaster.Contains(toaster))
+                                    return;
                                 toaster.Window.Close();
 
                                 if (Closed != null)
@@ -419,6 +423,8 @@ namespace DradeNix
             lock (locker)
             {
                 CNotificationToaster toaster = (CNotificationToaster)e.UserState;
+                if (!_openedToaster.Contains(toaster))
+                    return;
                 toaster.Window.Close();
 
                 if (Closed != null)
