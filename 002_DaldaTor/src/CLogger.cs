@@ -233,6 +233,10 @@ namespace DaldaTor
             {
                 if (CLogger.RightErrorLog)
                 {
+                    // The caller message is formatted first, so braces in the exception text are
+                    // never read as format items.
+                    if (args != null && args.Length > 0)
+                        message = String.Format(message, args);
                     // The exception text goes after any caller message, separated by a new line;
                     // on its own it becomes the whole message.
                     if (exception != null)
@@ -243,20 +247,16 @@ namespace DaldaTor
                     Logger logger = null;
                     if (string.IsNullOrEmpty(loggerName)) logger = getCurrentLogger();
                     else logger = getCurrentLogger(loggerName);
-                    // The exception text is folded into message before formatting, so braces
-                    // inside it can make Format throw once args are given, and then the outer
-                    // catch drops the entry.
-                    String msg = args != null && args.Length > 0 ? String.Format(message, args) : message;
+                    String msg = message;
                     logger.Error(callerMethod + " : " + msg);
-                    // With isEventLog true and no exception, reading exception.Source throws
-                    // NullReferenceException after the NLog write, so the Event Log copy is lost.
+                    // Without an exception, the Event Log copy has no source or stack trace.
                     if (isEventLog)
                     {
                         // The text is passed as an argument to "{0}" so braces in it are never
                         // read as format items. The entry is only written if "EventLevel" in
                         // settings is 2 or more.
                         ClTraceEvt.WriteEvt("{0}", EventLogEntryType.Error, callerMethod + " : " + msg +
-                            Environment.NewLine + exception.Source + Environment.NewLine + exception.StackTrace);
+                            Environment.NewLine + exception?.Source + Environment.NewLine + exception?.StackTrace);
                     }
                 }
             }
