@@ -110,7 +110,9 @@ namespace RalroNia
                 if (!LyncEngine.IsInitiated)
                 {
                     // These handlers are added on every pass that finds the engine not initiated,
-                    // so repeated failed Init calls can attach them more than once.
+                    // each after its removal, so repeated failed Init calls attach them once.
+                    LyncEngine.Instance.LyncClientStateChanged -= this.lyncClientStateChanged;
+                    LyncEngine.Instance.LyncClientAvailabilityChanged -= this.lyncClientAvailabilityChanged;
                     LyncEngine.Instance.LyncClientStateChanged += this.lyncClientStateChanged;
                     LyncEngine.Instance.LyncClientAvailabilityChanged += this.lyncClientAvailabilityChanged;
 

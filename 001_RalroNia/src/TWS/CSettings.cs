@@ -173,6 +173,7 @@ namespace RalroNia.TWS
                 Directory.CreateDirectory(Path.GetDirectoryName(xmlFile));
 
             File.WriteAllText(xmlFile, xml, System.Text.Encoding.UTF8);
+            _mustSave = false;
         }
 
         /// <summary>

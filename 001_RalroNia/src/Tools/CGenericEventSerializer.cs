@@ -98,7 +98,7 @@ namespace RalroNia.Tools
 		}
 
 		/// <summary>
-		/// The encoding name is not used; malformed XML returns null with no logging.
+		/// The encoding name is not used; malformed XML is logged and returns null.
 		/// </summary>
 		public CGenericEvent deserializeByteToGenericEvent(byte[] bytes, String encodingName)
 		{
@@ -108,8 +108,8 @@ namespace RalroNia.Tools
 			{
 				genericEvent = (CGenericEvent)genericXMLserializer.Deserialize(new MemoryStream(bytes));
 			}
-			catch (Exception)
-			{}
+			catch (Exception ex)
+			{DaldaTor.CLogger.Error(ex);}
 			
 			return genericEvent;
 		}

@@ -18,9 +18,11 @@ namespace RalroNia.Tools
         //Extension pour gérer les icones
         public static ImageSource ToImageSource(this Icon icon)
         {
-            // A GDI bitmap handle is made only to build the WPF image and then freed.
+            // A GDI bitmap handle is made only to build the WPF image and then freed; the bitmap
+            // it is taken from is freed at once.
             System.Drawing.Bitmap bitmap = icon.ToBitmap();
             IntPtr hBitmap = bitmap.GetHbitmap();
+            bitmap.Dispose();
 
             ImageSource wpfBitmap = Imaging.CreateBitmapSourceFromHBitmap(
                 hBitmap,
