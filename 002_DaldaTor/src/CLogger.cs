@@ -247,15 +247,14 @@ namespace DaldaTor
                     Logger logger = null;
                     if (string.IsNullOrEmpty(loggerName)) logger = getCurrentLogger();
                     else logger = getCurrentLogger(loggerName);
-                    String msg = message;
-                    logger.Error(callerMethod + " : " + msg);
+                    logger.Error(callerMethod + " : " + message);
                     // Without an exception, the Event Log copy has no source or stack trace.
                     if (isEventLog)
                     {
                         // The text is passed as an argument to "{0}" so braces in it are never
                         // read as format items. The entry is only written if "EventLevel" in
                         // settings is 2 or more.
-                        ClTraceEvt.WriteEvt("{0}", EventLogEntryType.Error, callerMethod + " : " + msg +
+                        ClTraceEvt.WriteEvt("{0}", EventLogEntryType.Error, callerMethod + " : " + message +
                             Environment.NewLine + exception?.Source + Environment.NewLine + exception?.StackTrace);
                     }
                 }
