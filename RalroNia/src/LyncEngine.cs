@@ -28,69 +28,9 @@ namespace RalroNia
 			}
 		}
 
-		public event Action<ClientState> LyncClientStateChanged
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				// Lock-free subscribe. The swap is retried until no other thread changed the
-				// delegate between the read and the CompareExchange.
-				Action<ClientState> action = this._lyncClientStateChanged;
-				Action<ClientState> action3;
-				do
-				{
-					action3 = action;
-					Action<ClientState> value2 = (Action<ClientState>)Delegate.Combine(action3, value);
-					action = Interlocked.CompareExchange<Action<ClientState>>(ref this._lyncClientStateChanged, value2, action3);
-				}
-				while (action != action3);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				// Same retry loop for unsubscribing. Removing a handler that was never added
-				// leaves the list unchanged.
-				Action<ClientState> action = this._lyncClientStateChanged;
-				Action<ClientState> action3;
-				do
-				{
-					action3 = action;
-					Action<ClientState> value2 = (Action<ClientState>)Delegate.Remove(action3, value);
-					action = Interlocked.CompareExchange<Action<ClientState>>(ref this._lyncClientStateChanged, value2, action3);
-				}
-				while (action != action3);
-			}
-		}
+		public event Action<ClientState> LyncClientStateChanged;
 
-		public event Action<ContactAvailability> LyncClientAvailabilityChanged
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				Action<ContactAvailability> action = this._lyncClientAvailabilityChanged;
-				Action<ContactAvailability> action3;
-				do
-				{
-					action3 = action;
-					Action<ContactAvailability> value2 = (Action<ContactAvailability>)Delegate.Combine(action3, value);
-					action = Interlocked.CompareExchange<Action<ContactAvailability>>(ref this._lyncClientAvailabilityChanged, value2, action3);
-				}
-				while (action != action3);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				Action<ContactAvailability> action = this._lyncClientAvailabilityChanged;
-				Action<ContactAvailability> action3;
-				do
-				{
-					action3 = action;
-					Action<ContactAvailability> value2 = (Action<ContactAvailability>)Delegate.Remove(action3, value);
-					action = Interlocked.CompareExchange<Action<ContactAvailability>>(ref this._lyncClientAvailabilityChanged, value2, action3);
-				}
-				while (action != action3);
-			}
-		}
+		public event Action<ContactAvailability> LyncClientAvailabilityChanged;
 
 		public string CurrentMessageError
 		{
@@ -109,9 +49,8 @@ namespace RalroNia
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object locker = LyncEngine._locker;
 				LyncEngine result;
-				lock (locker)
+				lock (LyncEngine._locker)
 				{
 					if (LyncEngine._instance == null)
 					{
@@ -134,12 +73,11 @@ namespace RalroNia
 			bool result;
 			try
 			{
-				object lockerInit = LyncEngine._lockerInit;
-				lock (lockerInit)
+				lock (LyncEngine._lockerInit)
 				{
 					if (!LyncEngine._isInitiated)
 					{
-						CLogger.Info("LyncEngine.Init", new object[0]);
+						CLogger.Info("LyncEngine.Init");
 						try
 						{
 							this._lyncClient = LyncClient.GetClient(false);
@@ -151,33 +89,33 @@ namespace RalroNia
 							CLogger.Error(ex);
 							LyncEngine._isInitiated = false;
 						}
-						catch (NotStartedByUserException ex2)
+						catch (NotStartedByUserException ex)
 						{
-							this._currentMessageError = ex2.Message;
-							CLogger.Error(ex2);
+							this._currentMessageError = ex.Message;
+							CLogger.Error(ex);
 							LyncEngine._isInitiated = false;
 						}
-						catch (LyncClientException ex3)
+						catch (LyncClientException ex)
 						{
-							this._currentMessageError = ex3.Message;
-							CLogger.Error(ex3);
+							this._currentMessageError = ex.Message;
+							CLogger.Error(ex);
 							LyncEngine._isInitiated = false;
 						}
-						catch (SystemException ex4)
+						catch (SystemException ex)
 						{
 							// Only the listed system exception types replace the user-facing
 							// message. Others are logged only, so the message may still hold an
 							// earlier error or stay empty.
-							if (this.IsLyncException(ex4))
+							if (this.IsLyncException(ex))
 							{
-								this._currentMessageError = ex4.Message;
+								this._currentMessageError = ex.Message;
 							}
-							CLogger.Error(ex4);
+							CLogger.Error(ex);
 							LyncEngine._isInitiated = false;
 						}
-						catch (Exception obj)
+						catch (Exception ex)
 						{
-							CLogger.Error(obj);
+							CLogger.Error(ex);
 							LyncEngine._isInitiated = false;
 						}
 						// Client events are hooked only when a client was obtained. The initial
@@ -185,27 +123,27 @@ namespace RalroNia
 						// subscribers already attached.
 						if (this._lyncClient != null)
 						{
-							this._lyncClient.StateChanged += new EventHandler<ClientStateChangedEventArgs>(this.client_StateChanged);
-							this._lyncClient.ClientDisconnected += new EventHandler(this.lyncClient_ClientDisconnected);
+							this._lyncClient.StateChanged += this.client_StateChanged;
+							this._lyncClient.ClientDisconnected += this.lyncClient_ClientDisconnected;
 							if (this._lyncClient.State == ClientState.SignedIn)
 							{
 								List<object> contactInformation = (List<object>)this._lyncClient.Self.Contact.GetContactInformation(ContactInformationType.CustomActivity);
 							}
 							this.updateStatus();
-							CLogger.Info("LyncEngine.Init end", new object[0]);
+							CLogger.Info("LyncEngine.Init end");
 						}
 						else
 						{
-							CLogger.Info("LyncClient null", new object[0]);
+							CLogger.Info("LyncClient null");
 							LyncEngine._isInitiated = false;
 						}
 					}
 					result = LyncEngine._isInitiated;
 				}
 			}
-			catch (Exception obj2)
+			catch (Exception ex)
 			{
-				CLogger.Error(obj2);
+				CLogger.Error(ex);
 				result = false;
 			}
 			return result;
@@ -214,35 +152,34 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Disconnect()
 		{
-			object lockerInit = LyncEngine._lockerInit;
-			lock (lockerInit)
+			lock (LyncEngine._lockerInit)
 			{
 				try
 				{
 					if (this._lyncClient != null && this._lyncClient.Self.Contact != null)
 					{
-						this._lyncClient.Self.Contact.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.selfContact_ContactInformationChanged);
+						this._lyncClient.Self.Contact.ContactInformationChanged -= this.selfContact_ContactInformationChanged;
 					}
 					// Disconnect drops all external subscribers. Callers must subscribe again
 					// after the next Init.
-					this._lyncClientStateChanged = null;
-					this._lyncClientAvailabilityChanged = null;
+					this.LyncClientStateChanged = null;
+					this.LyncClientAvailabilityChanged = null;
 					// The contacts are cleared while the client is still set, so the group
 					// handlers can be detached from its ContactManager before the reference is
 					// dropped.
 					this.clearContacts();
 					if (this._lyncClient != null)
 					{
-						this._lyncClient.StateChanged -= new EventHandler<ClientStateChangedEventArgs>(this.client_StateChanged);
-						this._lyncClient.ClientDisconnected -= new EventHandler(this.lyncClient_ClientDisconnected);
+						this._lyncClient.StateChanged -= this.client_StateChanged;
+						this._lyncClient.ClientDisconnected -= this.lyncClient_ClientDisconnected;
 						this._lyncClient = null;
 					}
 					// Resets the flag so that Init connects again instead of returning early.
 					LyncEngine._isInitiated = false;
 				}
-				catch (Exception obj)
+				catch (Exception ex)
 				{
-					CLogger.Error(obj);
+					CLogger.Error(ex);
 				}
 			}
 		}
@@ -256,11 +193,7 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void client_StateChanged(object sender, ClientStateChangedEventArgs e)
 		{
-			CLogger.Info("client_StateChanged : newState : {0}, oldState : {1}", new object[]
-			{
-				e.NewState,
-				e.OldState
-			});
+			CLogger.Info("client_StateChanged : newState : {0}, oldState : {1}", e.NewState, e.OldState);
 			this.updateStatus();
 		}
 
@@ -271,18 +204,18 @@ namespace RalroNia
 			{
 				if (this._lyncClient.State == ClientState.SignedIn)
 				{
-					CLogger.Info("State signed", new object[0]);
+					CLogger.Info("State signed");
 					this.onAvailabilityChange();
 					// Remove before add so the self-contact handler stays attached only once,
 					// since this runs on every state change and every disconnect.
-					this._lyncClient.Self.Contact.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.selfContact_ContactInformationChanged);
-					this._lyncClient.Self.Contact.ContactInformationChanged += new EventHandler<ContactInformationChangedEventArgs>(this.selfContact_ContactInformationChanged);
+					this._lyncClient.Self.Contact.ContactInformationChanged -= this.selfContact_ContactInformationChanged;
+					this._lyncClient.Self.Contact.ContactInformationChanged += this.selfContact_ContactInformationChanged;
 				}
 				// Raised on every state change and disconnect, not only on sign-in, with the
 				// client's current state.
-				if (this._lyncClientStateChanged != null)
+				if (this.LyncClientStateChanged != null)
 				{
-					this._lyncClientStateChanged(this._lyncClient.State);
+					this.LyncClientStateChanged(this._lyncClient.State);
 				}
 			}
 		}
@@ -290,7 +223,7 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void selfContact_ContactInformationChanged(object sender, ContactInformationChangedEventArgs e)
 		{
-			CLogger.Info("contact changed", new object[0]);
+			CLogger.Info("contact changed");
 			// Ignores changes that arrive while the client is not signed in. Only an availability
 			// change is forwarded.
 			if (this._lyncClient != null && this._lyncClient.State == ClientState.SignedIn)
@@ -308,7 +241,7 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void onAvailabilityChange()
 		{
-			CLogger.Info("start LyncEngine.onAvailabilityChange", new object[0]);
+			CLogger.Info("start LyncEngine.onAvailabilityChange");
 			// If reading the availability fails, subscribers still get the event, with None.
 			ContactAvailability contactAvailability = ContactAvailability.None;
 			try
@@ -319,17 +252,14 @@ namespace RalroNia
 			{
 				CLogger.Error(ex);
 			}
-			catch (SystemException ex2)
+			catch (SystemException ex)
 			{
-				CLogger.Error(ex2);
+				CLogger.Error(ex);
 			}
-			CLogger.Info("Availability : {0}", new object[]
+			CLogger.Info("Availability : {0}", contactAvailability);
+			if (this.LyncClientAvailabilityChanged != null)
 			{
-				contactAvailability
-			});
-			if (this._lyncClientAvailabilityChanged != null)
-			{
-				this._lyncClientAvailabilityChanged(contactAvailability);
+				this.LyncClientAvailabilityChanged(contactAvailability);
 			}
 		}
 
@@ -348,9 +278,9 @@ namespace RalroNia
 			{
 				CLogger.Error(ex);
 			}
-			catch (SystemException ex2)
+			catch (SystemException ex)
 			{
-				CLogger.Error(ex2);
+				CLogger.Error(ex);
 			}
 			return contactAvailability;
 		}
@@ -369,9 +299,9 @@ namespace RalroNia
 			{
 				CLogger.Error(ex);
 			}
-			catch (SystemException ex2)
+			catch (SystemException ex)
 			{
-				CLogger.Error(ex2);
+				CLogger.Error(ex);
 			}
 			return result;
 		}
@@ -379,7 +309,7 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string getNote()
 		{
-			CLogger.Info("LyncEngine.getNote", new object[0]);
+			CLogger.Info("LyncEngine.getNote");
 			string result = string.Empty;
 			try
 			{
@@ -389,9 +319,9 @@ namespace RalroNia
 			{
 				CLogger.Error(ex);
 			}
-			catch (SystemException ex2)
+			catch (SystemException ex)
 			{
-				CLogger.Error(ex2);
+				CLogger.Error(ex);
 			}
 			return result;
 		}
@@ -405,15 +335,15 @@ namespace RalroNia
 		{
 			try
 			{
-				this._lyncClient.Self.BeginPublishContactInformation(publishData, new AsyncCallback(this.publishData), null);
+				this._lyncClient.Self.BeginPublishContactInformation(publishData, this.publishData, null);
 			}
 			catch (COMException ex)
 			{
 				CLogger.Error(ex);
 			}
-			catch (ArgumentException ex2)
+			catch (ArgumentException ex)
 			{
-				CLogger.Error(ex2);
+				CLogger.Error(ex);
 			}
 		}
 
@@ -438,11 +368,10 @@ namespace RalroNia
 				this._previousAvailability = this.getState();
 				this._previousActivity = this.getActivity();
 				this._previousNote = this.getNote();
-				ContactAvailability previousAvailability = this._previousAvailability;
 				// Only the Free and Busy variants are replaced by Busy with the in-call note.
 				// Other availabilities, such as away or do not disturb, are left as the user set
 				// them.
-				switch (previousAvailability)
+				switch (this._previousAvailability)
 				{
 				case ContactAvailability.Free:
 				case ContactAvailability.FreeIdle:
@@ -460,7 +389,7 @@ namespace RalroNia
 			if (this._lyncClient != null && this._lyncClient.State == ClientState.SignedIn)
 			{
 				ContactAvailability contactAvailability = this.getState();
-				string strA = this.getNote();
+				string note = this.getNote();
 				// Restores only while the user is still Busy. If the user changed availability
 				// during the call, that choice stands.
 				if (contactAvailability == ContactAvailability.Busy)
@@ -468,12 +397,12 @@ namespace RalroNia
 					// If the note is still the in-call note this add-on set, put back the note
 					// saved before the call. If the user edited the note during the call, keep the
 					// user's text and restore only the availability.
-					if (strA == Language.Lync_Statut_Note)
+					if (note == Language.Lync_Statut_Note)
 					{
 						this.PublishPersonalNoteAndFreeAvailability(this._previousAvailability, this._previousNote);
 						return;
 					}
-					this.PublishPersonalNoteAndFreeAvailability(this._previousAvailability, strA);
+					this.PublishPersonalNoteAndFreeAvailability(this._previousAvailability, note);
 				}
 			}
 		}
@@ -512,8 +441,8 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void contactsInit()
 		{
-			this._lyncClient.ContactManager.GroupAdded += new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupAdded);
-			this._lyncClient.ContactManager.GroupRemoved += new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupRemoved);
+			this._lyncClient.ContactManager.GroupAdded += this.contactManager_GroupAdded;
+			this._lyncClient.ContactManager.GroupRemoved += this.contactManager_GroupRemoved;
 			this.fillContacts();
 		}
 
@@ -522,30 +451,29 @@ namespace RalroNia
 		{
 			// Shares the lock with fillContacts, so a rebuild never runs while the handlers are
 			// being detached.
-			object lockerContact = LyncEngine._lockerContacts;
-			lock (lockerContact)
+			lock (LyncEngine._lockerContacts)
 			{
 				try
 				{
 					if (this._lyncClient != null)
 					{
-						this._lyncClient.ContactManager.GroupAdded -= new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupAdded);
-						this._lyncClient.ContactManager.GroupRemoved -= new EventHandler<GroupCollectionChangedEventArgs>(this.contactManager_GroupRemoved);
+						this._lyncClient.ContactManager.GroupAdded -= this.contactManager_GroupAdded;
+						this._lyncClient.ContactManager.GroupRemoved -= this.contactManager_GroupRemoved;
 					}
 					if (this._allContacts != null)
 					{
 						foreach (KeyValuePair<string, Contact> keyValuePair in this._allContacts)
 						{
-							CLogger.Info("clearContacts", new object[0]);
-							keyValuePair.Value.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
-							keyValuePair.Value.SettingChanged -= new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
+							CLogger.Info("clearContacts");
+							keyValuePair.Value.ContactInformationChanged -= this.contact_ContactInformationChanged;
+							keyValuePair.Value.SettingChanged -= this.contact_SettingChanged;
 						}
 					}
 					this._allContacts = null;
 				}
-				catch (Exception obj)
+				catch (Exception ex)
 				{
-					CLogger.Error(obj);
+					CLogger.Error(ex);
 				}
 			}
 		}
@@ -565,8 +493,7 @@ namespace RalroNia
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void fillContacts()
 		{
-			object lockerContact = LyncEngine._lockerContacts;
-			lock (lockerContact)
+			lock (LyncEngine._lockerContacts)
 			{
 				if (this._allContacts == null)
 				{
@@ -603,10 +530,10 @@ namespace RalroNia
 				if (!this._allContacts.ContainsKey(key))
 				{
 					this._allContacts.Add(key, contact);
-					contact.ContactInformationChanged -= new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
-					contact.SettingChanged -= new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
-					contact.ContactInformationChanged += new EventHandler<ContactInformationChangedEventArgs>(this.contact_ContactInformationChanged);
-					contact.SettingChanged += new EventHandler<ContactSettingChangedEventArgs>(this.contact_SettingChanged);
+					contact.ContactInformationChanged -= this.contact_ContactInformationChanged;
+					contact.SettingChanged -= this.contact_SettingChanged;
+					contact.ContactInformationChanged += this.contact_ContactInformationChanged;
+					contact.SettingChanged += this.contact_SettingChanged;
 				}
 			}
 			catch (Exception ex)
@@ -631,7 +558,7 @@ namespace RalroNia
 		private Contact searchContacts(string search)
 		{
 			Contact contact = null;
-			Contact contact2 = null;
+			Contact lastResult = null;
 			try
 			{
 				// Throws inside the try if the cache was never built. That is caught and logged,
@@ -650,25 +577,25 @@ namespace RalroNia
 					if (asyncResult.IsCompleted)
 					{
 						SearchResults searchResults = this._lyncClient.ContactManager.EndSearch(asyncResult);
-						string text = asyncResult.AsyncState as string;
+						string searchText = asyncResult.AsyncState as string;
 						if (searchResults != null && searchResults.Contacts != null && searchResults.Contacts.Count > 0)
 						{
-							foreach (Contact contact3 in searchResults.Contacts)
+							foreach (Contact found in searchResults.Contacts)
 							{
-								string text2 = contact3.GetContactInformation(ContactInformationType.DisplayName) as string;
-								if (text.Equals(search))
+								string displayName = found.GetContactInformation(ContactInformationType.DisplayName) as string;
+								if (searchText.Equals(search))
 								{
 									// Prefer a result whose display name equals the search text
 									// exactly. Otherwise fall back to the last result returned, at
 									// most 10. Every result is added to the cache.
-									if (text2 == search)
+									if (displayName == search)
 									{
-										contact = contact3;
+										contact = found;
 									}
-									contact2 = contact3;
+									lastResult = found;
 									lock (LyncEngine._lockerContacts)
 									{
-										this.addContact(contact3);
+										this.addContact(found);
 									}
 								}
 							}
@@ -682,7 +609,7 @@ namespace RalroNia
 			}
 			// Returns the exact match, else the last search result, else null when nothing is
 			// found or the search throws.
-			return contact ?? contact2;
+			return contact ?? lastResult;
 		}
 
 		/// <summary>
@@ -705,10 +632,6 @@ namespace RalroNia
 		private static bool _isInitiated;
 
 		private LyncClient _lyncClient;
-
-		private Action<ClientState> _lyncClientStateChanged;
-
-		private Action<ContactAvailability> _lyncClientAvailabilityChanged;
 
 		private ContactAvailability _previousAvailability;
 

@@ -25,16 +25,6 @@ namespace RalroNia.TWS
 
 		private CTwsManager _manager;
 
-		private Action<XmlDocument> _allEvent;
-
-		private Action<CGenericCCo[]> _callEvent;
-
-		private Action<XmlDocument> _supervisionEvent;
-
-		private Action<XmlDocument> _allEvent2;
-
-		private Action<string, Exception> _error;
-
 		private string _token;
 
 		private string _nextEvent;
@@ -113,159 +103,15 @@ namespace RalroNia.TWS
 			}
 		}
 
-		public event Action<XmlDocument> AllEvent
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				// Lock-free subscribe: the new delegate list is built from a snapshot and
-				// published with CompareExchange; if another thread changed the field in between,
-				// the loop retries with the fresh value. The same pattern is used by every event
-				// below.
-				Action<XmlDocument> action = _allEvent;
-				Action<XmlDocument> action2;
-				do
-				{
-					action2 = action;
-					Action<XmlDocument> value2 = (Action<XmlDocument>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref _allEvent, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				Action<XmlDocument> action = _allEvent;
-				Action<XmlDocument> action2;
-				do
-				{
-					action2 = action;
-					Action<XmlDocument> value2 = (Action<XmlDocument>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref _allEvent, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-		}
+		public event Action<XmlDocument> AllEvent;
 
-		public event Action<CGenericCCo[]> CallEvent
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				Action<CGenericCCo[]> action = _callEvent;
-				Action<CGenericCCo[]> action2;
-				do
-				{
-					action2 = action;
-					Action<CGenericCCo[]> value2 = (Action<CGenericCCo[]>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref _callEvent, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				Action<CGenericCCo[]> action = _callEvent;
-				Action<CGenericCCo[]> action2;
-				do
-				{
-					action2 = action;
-					Action<CGenericCCo[]> value2 = (Action<CGenericCCo[]>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref _callEvent, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-		}
+		public event Action<CGenericCCo[]> CallEvent;
 
-		public event Action<XmlDocument> SupervisionEvent
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				Action<XmlDocument> action = _supervisionEvent;
-				Action<XmlDocument> action2;
-				do
-				{
-					action2 = action;
-					Action<XmlDocument> value2 = (Action<XmlDocument>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref _supervisionEvent, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				Action<XmlDocument> action = _supervisionEvent;
-				Action<XmlDocument> action2;
-				do
-				{
-					action2 = action;
-					Action<XmlDocument> value2 = (Action<XmlDocument>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref _supervisionEvent, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-		}
+		public event Action<XmlDocument> SupervisionEvent;
 
-		public event Action<XmlDocument> AllEvent2
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				Action<XmlDocument> action = _allEvent2;
-				Action<XmlDocument> action2;
-				do
-				{
-					action2 = action;
-					Action<XmlDocument> value2 = (Action<XmlDocument>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref _allEvent2, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				Action<XmlDocument> action = _allEvent2;
-				Action<XmlDocument> action2;
-				do
-				{
-					action2 = action;
-					Action<XmlDocument> value2 = (Action<XmlDocument>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref _allEvent2, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-		}
+		public event Action<XmlDocument> AllEvent2;
 
-		public event Action<string, Exception> Error
-		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			add
-			{
-				Action<string, Exception> action = _error;
-				Action<string, Exception> action2;
-				do
-				{
-					action2 = action;
-					Action<string, Exception> value2 = (Action<string, Exception>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref _error, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
-			remove
-			{
-				Action<string, Exception> action = _error;
-				Action<string, Exception> action2;
-				do
-				{
-					action2 = action;
-					Action<string, Exception> value2 = (Action<string, Exception>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref _error, value2, action2);
-				}
-				while ((object)action != action2);
-			}
-		}
+		public event Action<string, Exception> Error;
 
 		public string TokenGuid
 		{
@@ -561,9 +407,9 @@ namespace RalroNia.TWS
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void onAnswerCall(object parameter)
 		{
-			object[] array = (object[])parameter;
-			CUserInformation cUserInformation = (CUserInformation)array[0];
-			CGenericConnection cGenericConnection = (CGenericConnection)array[1];
+			object[] values = (object[])parameter;
+			CUserInformation cUserInformation = (CUserInformation)values[0];
+			CGenericConnection cGenericConnection = (CGenericConnection)values[1];
 			cUserInformation.WebManager.AnswerCall(cUserInformation.Token.Guid, cGenericConnection.m_connectionId, cUserInformation.MyUser.Devices[0].Number);
 		}
 
@@ -656,14 +502,11 @@ namespace RalroNia.TWS
 				// Drops the executable path and any argument containing "addOnExplicitLoad"; the
 				// first remaining argument is taken as the server name and locks the server field.
 				// Except also removes duplicates of the executable path.
-				string text = commandLineArgs.Except(new string[1]
-				{
-					commandLineArgs.First()
-				}).FirstOrDefault((string u) => !u.Contains("addOnExplicitLoad"));
-				if (!string.IsNullOrWhiteSpace(text))
+				string server = commandLineArgs.Except(new[] { commandLineArgs.First() }).FirstOrDefault(u => !u.Contains("addOnExplicitLoad"));
+				if (!string.IsNullOrWhiteSpace(server))
 				{
 					CanChangeServer = false;
-					Settings.Server = text;
+					Settings.Server = server;
 				}
 			}
 			CurrentServername = Settings.Server;
@@ -674,13 +517,11 @@ namespace RalroNia.TWS
 			// Port 8000 and plain HTTP are fixed here; only the server name comes from settings or
 			// the command line.
 			_manager = new CTwsManager(CurrentServername, 8000, EConnectionType.HTTP);
-			bool? flag = Version.CheckVersion(_manager);
-			bool? flag2 = flag;
-			bool? flag3 = false;
+			bool? versionChecked = Version.CheckVersion(_manager);
 			// Only an explicit false from CheckVersion stops startup; a null result (version not
 			// determined) lets the connection proceed. Passing "__showTest" on the command line
 			// bypasses the version stop entirely.
-			if ((flag2.GetValueOrDefault() == flag3.GetValueOrDefault() && flag2.HasValue) && !commandLineArgs.Contains("__showTest"))
+			if (versionChecked == false && !commandLineArgs.Contains("__showTest"))
 			{
 				// Reset disposes the manager and clears all state flags, so ShowErrorVersion must
 				// be set after it or Reset would clear it again.
@@ -736,29 +577,27 @@ namespace RalroNia.TWS
 			// Call events are forwarded only while the event channel, the telephony link and the
 			// client are all up; LyncConnected must be exactly true, so null (unknown) blocks
 			// forwarding.
-			if (_callEvent != null && EventConnected && CtiConnected)
+			if (CallEvent != null && EventConnected && CtiConnected)
 			{
-				bool? lyncConnected = LyncConnected;
-				bool? flag = true;
-				if ((lyncConnected.GetValueOrDefault() == flag.GetValueOrDefault()) && lyncConnected.HasValue)
+				if (LyncConnected == true)
 				{
-					_callEvent(e);
+					CallEvent(e);
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void manager_OnServerEvent(CUserInformation arg1, CGenericServerEvent arg2)
+		private void manager_OnServerEvent(CUserInformation sender, CGenericServerEvent serverEvent)
 		{
 			// Any server message other than "CTI_CONNECTED" marks the telephony link as down, not
 			// only explicit disconnect messages.
-			CtiConnected = (arg2.message == "CTI_CONNECTED");
+			CtiConnected = (serverEvent.message == "CTI_CONNECTED");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void manager_OnConnectionEvent(CUserInformation arg1, CConnectionEvent arg2)
+		private void manager_OnConnectionEvent(CUserInformation sender, CConnectionEvent connectionEvent)
 		{
-			EventConnected = arg2.Connected;
+			EventConnected = connectionEvent.Connected;
 		}
 	}
 }
