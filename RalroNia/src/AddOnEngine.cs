@@ -41,7 +41,7 @@ namespace RalroNia
         static System.Windows.Forms.Timer _timerToUpdateContact;
         AutoResetEvent resetEvent;
         Thread _pollingToCheckLyncRunning;
-        static System.Windows.Automation.AutomationElement _myCurrentEment;
+        static System.Windows.Automation.AutomationElement _myCurrentElement;
         #endregion
 
         #region ctor & dtor
@@ -194,13 +194,13 @@ namespace RalroNia
                     && CTwsController.Instance.CtiConnected && !CTwsController.Instance.Settings.OpenInfocardOnClick)
                 {
                     DaldaTor.CLogger.Info(CStringRessources.INF_STRING_CLICK);
-                    _myCurrentEment = e.Item2;
+                    _myCurrentElement = e.NameElement;
                     // The card is placed from the hovered element's top-left and top-right
                     // corners, with a 260 by 180 size.
-                    var p = e.Item1.Current.BoundingRectangle.TopLeft;
-                    var p2 = e.Item1.Current.BoundingRectangle.TopRight;
+                    var topLeft = e.Entry.Current.BoundingRectangle.TopLeft;
+                    var topRight = e.Entry.Current.BoundingRectangle.TopRight;
                     CLyncContactsManager.Instance.ClearSelectedContact();
-                    WpfInfocardLync.Infocard.Open(p, p2,260,180);
+                    WpfInfocardLync.Infocard.Open(topLeft, topRight,260,180);
                     // The contact is fetched 500 ms after the hover through the timer, so quickly
                     // passing over contacts does not query each one.
                     _timerToUpdateContact.Start();
@@ -218,7 +218,7 @@ namespace RalroNia
         {
             // Stopped first so each hover triggers one update only.
             _timerToUpdateContact.Stop();
-            CLyncContactsManager.Instance.UpdateSelectedContact(_myCurrentEment);
+            CLyncContactsManager.Instance.UpdateSelectedContact(_myCurrentElement);
         }
 
         void onLyncMouseClick(object sender, LyncMouseEventArgs e)
@@ -227,8 +227,8 @@ namespace RalroNia
             if (CTwsController.Instance.Settings.OpenInfocardOnClick)
             {
                 DaldaTor.CLogger.Info(CStringRessources.INF_STRING_ONCLICK);
-                CLyncContactsManager.Instance.UpdateSelectedContact(e.Item2);
-                WpfInfocardLync.Infocard.Open(e.Item1.Current.BoundingRectangle.TopLeft, e.Item1.Current.BoundingRectangle.TopRight, 260, 180);
+                CLyncContactsManager.Instance.UpdateSelectedContact(e.NameElement);
+                WpfInfocardLync.Infocard.Open(e.Entry.Current.BoundingRectangle.TopLeft, e.Entry.Current.BoundingRectangle.TopRight, 260, 180);
             }
         }
 
@@ -249,14 +249,14 @@ namespace RalroNia
                     {
                         DaldaTor.CLogger.Info(CStringRessources.INF_STRING_LAUNCHLITE);
 
-                        // LyncUIMonitor2 is started on the UI thread; this handler runs on
+                        // LyncUIMonitor is started on the UI thread; this handler runs on
                         // whatever thread raised the state change. The event is reset before the
                         // delegate is queued, so its signal cannot be cleared here.
                         resetEvent.Reset();
                         CApplicationExtensions.ExecOnUiThread(Application.Current, () =>
                         {
-                            DaldaTor.CLogger.Info("Start LyncUIMonitor2 .....");
-                            LyncUIMonitor2.Instance.StartMonitoring();
+                            DaldaTor.CLogger.Info("Start LyncUIMonitor .....");
+                            LyncUIMonitor.Instance.StartMonitoring();
                             resetEvent.Set();
                         });
                         // The UI-thread delegate must run StartMonitoring before the mouse
@@ -264,19 +264,19 @@ namespace RalroNia
                         // signals the event.
                         resetEvent.WaitOne();
                         DaldaTor.CLogger.Info("Start .....Event");
-                        LyncUIMonitor2.Instance.OnLyncMouseEnter += onLyncMouseEnter;
-                        LyncUIMonitor2.Instance.OnLyncMouseLeave += onLyncMouseLeave;
-                        LyncUIMonitor2.Instance.OnLyncMouseClick += onLyncMouseClick;
+                        LyncUIMonitor.Instance.OnLyncMouseEnter += onLyncMouseEnter;
+                        LyncUIMonitor.Instance.OnLyncMouseLeave += onLyncMouseLeave;
+                        LyncUIMonitor.Instance.OnLyncMouseClick += onLyncMouseClick;
                     }
                     else
                     {
                         // Any state other than SignedIn disconnects and disposes the monitor; a
                         // later SignedIn starts it again through the branch above.
                         LyncEngine.Instance.Disconnect();
-                        LyncUIMonitor2.Instance.OnLyncMouseEnter -= onLyncMouseEnter;
-                        LyncUIMonitor2.Instance.OnLyncMouseLeave -= onLyncMouseLeave;
-                        LyncUIMonitor2.Instance.OnLyncMouseClick -= onLyncMouseClick;
-                        LyncUIMonitor2.Instance.Dispose();
+                        LyncUIMonitor.Instance.OnLyncMouseEnter -= onLyncMouseEnter;
+                        LyncUIMonitor.Instance.OnLyncMouseLeave -= onLyncMouseLeave;
+                        LyncUIMonitor.Instance.OnLyncMouseClick -= onLyncMouseClick;
+                        LyncUIMonitor.Instance.Dispose();
                     }
                 }
             }
@@ -394,9 +394,9 @@ namespace RalroNia
             CTwsController.Instance.Error -= this.errorHandler;
 
             LyncEngine.Instance.Disconnect();
-            LyncUIMonitor2.Instance.OnLyncMouseEnter -= onLyncMouseEnter;
-            LyncUIMonitor2.Instance.OnLyncMouseLeave -= onLyncMouseLeave;
-            LyncUIMonitor2.Instance.Dispose();
+            LyncUIMonitor.Instance.OnLyncMouseEnter -= onLyncMouseEnter;
+            LyncUIMonitor.Instance.OnLyncMouseLeave -= onLyncMouseLeave;
+            LyncUIMonitor.Instance.Dispose();
         }
 
         #endregion

@@ -4,11 +4,11 @@ using System.Windows.Automation;
 namespace RalroNia
 {
     /// <summary>
-    /// Carries a pair of automation elements for a pointer event.
+    /// Carries the contact entry under the pointer and the element that holds its name.
     /// </summary>
     public class LyncMouseEventArgs : EventArgs
     {
-        public AutomationElement Item1 { get; set; }
-        public AutomationElement Item2 { get; set; }
+        public AutomationElement Entry { get; set; }
+        public AutomationElement NameElement { get; set; }
     }
 }

@@ -11,13 +11,13 @@ namespace RalroNia
 {
     /// <summary>
     /// Watches the chat client's main window through UI Automation: raises enter when the pointer comes onto a contact
-    /// entry, leave when it goes off it, and click when an entry is clicked (selected). Item1 is the entry, whose
-    /// bounds place the card; Item2 is the element that carries the contact's name.
+    /// entry, leave when it goes off it, and click when an entry is clicked (selected). Entry is the entry, whose
+    /// bounds place the card; NameElement is the element that carries the contact's name.
     /// </summary>
-    public class LyncUIMonitor2 : INativeWindowMonitor, IDisposable
+    public class LyncUIMonitor : INativeWindowMonitor, IDisposable
     {
         private static readonly object _locker = new object();
-        private static LyncUIMonitor2 _instance;
+        private static LyncUIMonitor _instance;
 
         private DispatcherTimer _timer;
         private AutomationItemHelper _window;
@@ -30,14 +30,14 @@ namespace RalroNia
         public event EventHandler<LyncMouseEventArgs> OnLyncMouseLeave;
         public event EventHandler<LyncMouseEventArgs> OnLyncMouseClick;
 
-        public static LyncUIMonitor2 Instance
+        public static LyncUIMonitor Instance
         {
             get
             {
                 lock (_locker)
                 {
                     if (_instance == null)
-                        _instance = new LyncUIMonitor2();
+                        _instance = new LyncUIMonitor();
                     return _instance;
                 }
             }
@@ -166,7 +166,7 @@ namespace RalroNia
             AutomationElement name = entry.FindFirst(TreeScope.Descendants,
                 new AndCondition(new PropertyCondition(AutomationElement.ControlTypeProperty, ControlType.Text),
                     new NotCondition(new PropertyCondition(AutomationElement.NameProperty, string.Empty))));
-            return new LyncMouseEventArgs { Item1 = entry, Item2 = name ?? entry };
+            return new LyncMouseEventArgs { Entry = entry, NameElement = name ?? entry };
         }
     }
 }

@@ -222,13 +222,13 @@ namespace RalroNia.SELDAREX
                                 // "unknown" label resolves in that language.
                                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Tools.LangHelper.CurrentCulture);
                                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Tools.LangHelper.CurrentCulture);
-                                var v2 = new TWS_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
+                                var unknownContact = new TWS_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
                                 // The phone entry is added only when the text is a number, so a
                                 // call can still be placed to an unknown caller.
                                 if (CUtils.IsNumber(currentName))
                                 {
-                                    v2.Phones = new List<TWS_Database.CContactInfo>();
-                                    v2.Phones.Add(new TWS_Database.CContactInfo()
+                                    unknownContact.Phones = new List<TWS_Database.CContactInfo>();
+                                    unknownContact.Phones.Add(new TWS_Database.CContactInfo()
                                     {
                                         Key = "UNKNOW",
                                         Type = TWS_Constants.EContactInfoType.PHONE,
@@ -236,7 +236,7 @@ namespace RalroNia.SELDAREX
                                         RawValue = currentName
                                     });
                                 }
-                                temp_contacts_to_display.Add(v2);
+                                temp_contacts_to_display.Add(unknownContact);
                             }
                             else
                                 temp_contacts_to_display.AddRange(result.Results, false);
@@ -244,8 +244,8 @@ namespace RalroNia.SELDAREX
                         else
                         {
                             // Empty or whitespace text gives an "unknown" card with no phones.
-                            var v3 = new TWS_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
-                            temp_contacts_to_display.Add(v3);
+                            var unknownContact = new TWS_Database.CContact() { Lastname = RalroNia.Languages.Language.InfoCard_ContactUnknow };
+                            temp_contacts_to_display.Add(unknownContact);
                         }
 
                         // Add display infos
