@@ -17,7 +17,7 @@ using Xunit;
 
 namespace RalroNia.Tests
 {
-    // Job 6: presence on the phone, through LyncEngine on the chat-client stand-in.
+    // Presence on the phone, through LyncEngine on the chat-client stand-in.
     public class PresenceTests
     {
         private static readonly Self Self = LyncClient.GetClient(false).Self;
@@ -36,7 +36,7 @@ namespace RalroNia.Tests
             return Self.Contact.GetContactInformation(type);
         }
 
-        // Job 5: the engine reports the client's state and follows the user's availability.
+        // The engine reports the client's state and follows the user's availability.
         [Fact]
         public void Init_ReportsTheSignedInClient_AndFollowsTheAvailability()
         {
@@ -120,7 +120,7 @@ namespace RalroNia.Tests
         }
     }
 
-    // Job 9: the call window docks the chat that is started with a participant.
+    // The call window docks the chat that is started with a participant.
     public class DockingTests
     {
         [Fact]
@@ -139,7 +139,7 @@ namespace RalroNia.Tests
         }
     }
 
-    // Jobs 3 and 10: settings and language.
+    // Settings and language.
     [Collection("Culture")]
     public class SettingsTests : IDisposable
     {
@@ -199,7 +199,7 @@ namespace RalroNia.Tests
         }
     }
 
-    // Job 2: the version check against the TWS stand-in.
+    // The version check against the TWS stand-in.
     [Collection("TWS")]
     public class VersionTests
     {

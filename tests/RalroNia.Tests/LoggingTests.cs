@@ -11,7 +11,7 @@ using Xunit;
 
 namespace RalroNia.Tests
 {
-    // Job 11: DaldaTor.CLogger writes through NLog (ClTrace forwards to it).
+    // DaldaTor.CLogger writes through NLog (ClTrace forwards to it).
     [Collection("Logging")]
     public class LoggingTests : IDisposable
     {

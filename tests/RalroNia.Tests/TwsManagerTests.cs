@@ -8,7 +8,7 @@ using Xunit;
 
 namespace RalroNia.Tests
 {
-    // Jobs 2 and 12: the TWS client library (CTwsManager over CWebManager) against the stand-in server.
+    // The TWS client library (CTwsManager over CWebManager) against the stand-in server.
     [Collection("TWS")]
     public class TwsManagerTests
     {
